@@ -1,0 +1,619 @@
+using System;
+using System.Text;
+using System.Windows.Forms;
+using System.IO.Ports;
+
+namespace AV_USB_RS
+{
+    public partial class FormMain : Form
+    {
+        /// <summary>
+        /// Decides which settings panels are enabled for the model and the current UI state, and
+        /// records each decision in bDispEnableBuff. The slot numbering matches byParamBuff, so
+        /// [i][j] gates the value written at [i][j]. Every slot used is cleared first, so any slot
+        /// the logic below does not turn back on ends up disabled.
+        /// </summary>
+        private void selectDispMask(string mode, bool[][] bDispEnableBuff)
+        {
+            // Suspends layout so the many Enabled changes cause a single relayout. ResumeLayout at
+            // the end must stay paired with this call.
+            this.SuspendLayout();
+            bool isRemoteLocalEnable = false;
+
+            bDispEnableBuff[0][0]   = false;
+            bDispEnableBuff[0][1]   = false;
+            bDispEnableBuff[0][2]   = false;
+            bDispEnableBuff[0][3]   = false;
+            bDispEnableBuff[0][4]   = false;
+            bDispEnableBuff[0][5]   = false;
+            bDispEnableBuff[0][6]   = false;
+            bDispEnableBuff[0][8]   = false;
+            bDispEnableBuff[0][9]   = false;
+            bDispEnableBuff[0][16]  = false;
+            bDispEnableBuff[0][17]  = false;
+            bDispEnableBuff[0][18]  = false;
+            bDispEnableBuff[0][19]  = false;
+            bDispEnableBuff[1][8]   = false;
+            bDispEnableBuff[1][9]   = false;
+            bDispEnableBuff[1][10]  = false;
+            bDispEnableBuff[1][11]  = false;
+            bDispEnableBuff[0][20]  = false;
+            bDispEnableBuff[0][24]  = false;
+            bDispEnableBuff[0][25]  = false;
+            bDispEnableBuff[0][26]  = false;
+            bDispEnableBuff[0][27]  = false;
+            bDispEnableBuff[0][28]  = false;
+            bDispEnableBuff[0][29]  = false;
+            bDispEnableBuff[0][22]  = false;
+            bDispEnableBuff[0][23]  = false;
+            bDispEnableBuff[1][1]  = false;
+            bDispEnableBuff[1][0]  = false;
+
+            bDispEnableBuff[1][3]  = false;
+            bDispEnableBuff[1][2]  = false;
+
+            bDispEnableBuff[1][5]  = false;
+            bDispEnableBuff[1][4]  = false;
+
+            bDispEnableBuff[1][7]  = false;
+            bDispEnableBuff[1][6]  = false;
+
+            bDispEnableBuff[0][21] = false;
+
+            if((mode == AV_USB_RS.Properties.Resources.AV_5S_SH) ||
+               (mode == AV_USB_RS.Properties.Resources.AV_5S_HS) ||
+               (mode == AV_USB_RS.Properties.Resources.AV_5S_BD))
+            {
+                // Remote/local control applies only to the 5S models. When it is active, the whole
+                // block below is skipped and every panel stays greyed out.
+                if (radRemoteLocal.Checked)
+                {
+                    isRemoteLocalEnable = true;
+                }
+            } else {
+                isRemoteLocalEnable =false;
+            }
+            if (isRemoteLocalEnable == false){
+                if((mode == AV_USB_RS.Properties.Resources.AV_5S_SH) ||
+                   (mode == AV_USB_RS.Properties.Resources.AV_5S_HS) ||
+                   (mode == AV_USB_RS.Properties.Resources.AV_5S_BD))
+                {
+                    bDispEnableBuff[0][0]   = true;
+                    bDispEnableBuff[0][1]   = true;
+                    bDispEnableBuff[0][2]   = true;
+                    bDispEnableBuff[0][3]   = true;
+                    bDispEnableBuff[0][4]   = true;
+                    bDispEnableBuff[0][5]   = true;
+                    bDispEnableBuff[0][6]   = true;
+                    bDispEnableBuff[1][9]   = true;
+                    bDispEnableBuff[1][10]  = true;
+                    bDispEnableBuff[1][11]  = true;
+                }
+
+                // With frame sync on, thru-out is forced off, and the sync and LOS panels become
+                // available. Sync phase H/V are enabled only on the 5S models, while AOI offsets
+                // are enabled on all models.
+                if(bFrameSync)
+                {
+                    bDispEnableBuff[0][8]   = false;
+                    // A fixed level A or fixed 4:2:2 setting keeps its panel greyed out even when
+                    // it would otherwise be enabled.
+                    if (bFixedLevelA == false) {
+                        bDispEnableBuff[0][9]   = true;
+                    }
+                    if (bFixed422 == false) {
+                        bDispEnableBuff[0][16]  = true;
+                    }
+                    bDispEnableBuff[0][17]  = true;
+
+                    // The HDMI colour and audio-channel panels stay disabled whenever the output
+                    // is in DVI mode, whether that mode comes from the device flag or from the
+                    // radio button.
+                    if((bHdmiOutDviMode == false) && (radHdmiOutTypeDVI.Checked == false))
+                    {
+                        bDispEnableBuff[0][18]  = true;
+                        bDispEnableBuff[0][19]  = true;
+                    }
+
+                    bDispEnableBuff[0][24]  = true;
+                    bDispEnableBuff[0][25]  = true;
+                    bDispEnableBuff[0][26]  = true;
+                    bDispEnableBuff[0][22]  = true;
+                    bDispEnableBuff[0][23]  = true;
+
+                    if((mode == AV_USB_RS.Properties.Resources.AV_5S_SH) ||
+                       (mode == AV_USB_RS.Properties.Resources.AV_5S_HS) ||
+                       (mode == AV_USB_RS.Properties.Resources.AV_5S_BD))
+                    {
+                    bDispEnableBuff[1][1] =true;
+                    bDispEnableBuff[1][3] =true;
+                    }
+
+                    bDispEnableBuff[1][5] =true;
+                    bDispEnableBuff[1][7] =true;
+                }
+                else
+                {
+                    // Without frame sync, the enabled panels depend on the input. SDI input keeps
+                    // the HDMI out panels, and Thru greys out the SDI out panels. HDMI input is
+                    // the reverse. For any other input text, only the sync mode panel is enabled.
+                    if(txtInputSel.Text == AV_USB_RS.Properties.Resources.SLIDE_SW_SDI)
+                    {
+                        bDispEnableBuff[0][8]   = true;
+                        bDispEnableBuff[0][17]  = true;
+                        if ((bHdmiOutDviMode == false) && (radHdmiOutTypeDVI.Checked == false))
+                        {
+                            bDispEnableBuff[0][18]  = true;
+                            bDispEnableBuff[0][19]  = true;
+                        }
+
+                        /* ThruOut=Thruの場合、DVI選択時も有効化しない */
+                        if (radThruOutThru.Checked)
+                        {
+                            bDispEnableBuff[0][9] = false;
+                            bDispEnableBuff[0][16] = false;
+                        }
+                        else
+                        {
+                            if (bFixedLevelA == false) {
+                                bDispEnableBuff[0][9] = true;
+                            }
+
+                            if (bFixed422 == false) {
+                                bDispEnableBuff[0][16] = true;
+                            }
+                        }
+                    }
+                    else if(txtInputSel.Text == AV_USB_RS.Properties.Resources.SLIDE_SW_HDMI)
+                    {
+                        bDispEnableBuff[0][8]   = true;
+
+                        if (bFixedLevelA == false) {
+                            bDispEnableBuff[0][9]   = true;
+                        }
+
+                        if (bFixed422 == false) {
+                            bDispEnableBuff[0][16]  = true;
+                        }
+
+                        /*　ThruOut="Thru"の場合はHDMI OUTの設定はgray out */
+                        if (radThruOutThru.Checked)
+                        {
+                            bDispEnableBuff[0][17] = false;
+                            bDispEnableBuff[0][18] = false;
+                            bDispEnableBuff[0][19] = false;
+                        }
+                        else
+                        {
+                            bDispEnableBuff[0][17] = true;
+
+                            if ((bHdmiOutDviMode == false) && (radHdmiOutTypeDVI.Checked == false))
+                            {
+                                bDispEnableBuff[0][18] = true;
+                                bDispEnableBuff[0][19] = true;
+                            }
+                        }
+                    }
+                    // Sync mode is enabled without frame sync, but sync format is not.
+                    bDispEnableBuff[0][22]  = true;
+                }
+
+                bDispEnableBuff[1][8]   = true;
+
+                // The delay number box is disabled while the auto checkbox is ticked. It is set
+                // directly and not recorded in the buffer.
+                if (chkAudioDelay.Checked)
+                {
+                    numAudioDelay.Enabled = false;
+                }
+                else
+                {
+                    numAudioDelay.Enabled = true;
+                }
+
+                bDispEnableBuff[0][20]  = true;
+                bDispEnableBuff[0][27]  = true;
+                bDispEnableBuff[0][28]  = true;
+                bDispEnableBuff[0][29]  = true;
+            }
+
+            pnlAudioTypeParam.Enabled               = bDispEnableBuff[0][0];
+            pnlAudioEmbedderParam.Enabled           = bDispEnableBuff[0][1];
+            pnlSdiEmbedGroupParam.Enabled           = bDispEnableBuff[0][2];
+            pnlEmbedChannelParam.Enabled            = bDispEnableBuff[0][3];
+            pnlAudioDeEmbedPointParam.Enabled       = bDispEnableBuff[0][4];
+            pnlSdiDeEmbedGroupParam.Enabled         = bDispEnableBuff[0][5];
+            pnlDeEmbedChannelParam.Enabled          = bDispEnableBuff[0][6];
+
+            // Input selection depends only on the model (BD variants), so it can stay enabled even
+            // in remote/local mode.
+            if ((mode == AV_USB_RS.Properties.Resources.AV_3_BD) || (mode == AV_USB_RS.Properties.Resources.AV_5S_BD))
+            {
+                pnlInputSelParam.Enabled  = true;
+            }
+            else
+            {
+                pnlInputSelParam.Enabled  = false;
+            }
+
+            pnlThruOutParam.Enabled                 = bDispEnableBuff[0][8];
+            pnl3gSdiOutTypeParam.Enabled            = bDispEnableBuff[0][9];
+            pnlSdiOutColorParam.Enabled             = bDispEnableBuff[0][16];
+            pnlHdmiOutTypeParam.Enabled             = bDispEnableBuff[0][17];
+            pnlHdmiOutColorParam.Enabled            = bDispEnableBuff[0][18];
+            pnlHdmiOutAudioChParam.Enabled          = bDispEnableBuff[0][19];
+            pnlAudioDelayParam.Enabled              = bDispEnableBuff[1][8];
+            pnlAudioInAnalogTerminationParam.Enabled= bDispEnableBuff[1][9];
+            pnlAudioInAnalogLevelParam.Enabled      = bDispEnableBuff[1][10];
+            pnlAudioOutAnalogLevelParam.Enabled     = bDispEnableBuff[1][11];
+            pnlAudioSrcParam.Enabled                = bDispEnableBuff[0][20];
+            pnlLosOutTypeParam.Enabled              = bDispEnableBuff[0][24];
+            pnlLosThresholdParam.Enabled            = bDispEnableBuff[0][25];
+            pnlMuteClearDelayParam.Enabled          = bDispEnableBuff[0][26];
+            pnlDcInWarningThresholdParam.Enabled    = bDispEnableBuff[0][27];
+            pnlDcInShutdowmThresholdParam.Enabled   = bDispEnableBuff[0][28];
+            pnlAutoPowerOffEnableParam.Enabled      = bDispEnableBuff[0][29];
+            pnlSyncModeParam.Enabled                = bDispEnableBuff[0][22];
+            pnlSyncFormatParam.Enabled              = bDispEnableBuff[0][23];
+            pnlSyncPhaseH.Enabled                   = bDispEnableBuff[1][1];
+            pnlSyncPhaseV.Enabled                   = bDispEnableBuff[1][3];
+
+            pnlAOIOffsetH.Enabled                   = bDispEnableBuff[1][5];
+            pnlAOIOffsetV.Enabled                   = bDispEnableBuff[1][7];
+            // Slot [0][21] is never set to true here, so the HDCP panel is always disabled.
+            pnlHdcpModeParam.Enabled                = bDispEnableBuff[0][21];
+
+            this.ResumeLayout();
+        }
+
+        /// <summary>
+        /// Reads the saved settings CSV and fills byParamBuff. Each value is validated and written
+        /// in order, and the method returns false with a log entry on the first bad value, so the
+        /// buffer may be left partly overwritten when it fails. Byte slots match the enable slots
+        /// used in selectDispMask, for example [0][17] is HDMI out type in both. Each record's
+        /// value is taken from column 1.
+        /// </summary>
+        private bool ReadParamFile(string filePath,byte[][] byParamBuff,string strMode)
+        {
+            int         numVal;      // 入力値整数型
+            double      doubleVal;   // 入力値浮動小数点二重精度型
+            byte[]      byVal;       // 入力値バイト配列
+            CsvFileUtil util  = new CsvFileUtil();
+
+            util.read(filePath);
+            // TryParse leaves 0 when the field does not parse, so an empty or unreadable version
+            // fails the != 1 check and rejects the file. The version is compared against exactly
+            // 1.0.
+            double.TryParse(util.RecordList[(int)ParamCsvFileKind.FileVersion][1], out doubleVal);
+            if(doubleVal!=1)
+            {
+                log.Write((FormMain.ParamCsvFileKind.FileVersion).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_DIFFERENT);
+                return false;
+            }
+            // A field that does not parse reads as 0, which is model index 0. Rejection then
+            // relies on the following comparison against strMode.
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.Model][1], out numVal);
+            // Bounds check before OPERATING_MODES is indexed, so an out-of-range model number is
+            // logged rather than throwing.
+            if ((numVal<0)||(OPERATING_MODES.Length<=numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.Model).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_DIFFERENT);
+                return false;
+            }
+            // A file is only accepted for the model it was saved from.
+            if (strMode != OPERATING_MODES[numVal])
+            {
+                log.Write((FormMain.ParamCsvFileKind.Model).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_DIFFERENT);
+                return false;
+            }
+
+            // This applies to every int field below: text that does not parse becomes 0. Because 0
+            // is inside every 0-based range, a malformed field loads silently as 0 instead of
+            // being rejected.
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioType][1], out numVal);
+            if ((numVal<0)||(0x01<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.AudioType).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            byParamBuff[0][0]=(byte)numVal;
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioEmbedder][1], out numVal);
+            if((numVal<0)||(0x01<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.AudioEmbedder).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            byParamBuff[0][1]=(byte)numVal;
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.SdiEmbedGroup][1], out numVal);
+            if((numVal<0)||(0x01<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.SdiEmbedGroup).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            byParamBuff[0][2]=(byte)numVal;
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.EmbedChannel][1], out numVal);
+            if((numVal<0)||(0x03<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.EmbedChannel).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            byParamBuff[0][3]=(byte)numVal;
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioDeEmbedPoint][1], out numVal);
+            if((numVal<0)||(0x01<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.AudioDeEmbedPoint).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            byParamBuff[0][4]=(byte)numVal;
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.SdiDeEmbedGroup][1], out numVal);
+            if((numVal<0)||(0x01<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.SdiDeEmbedGroup).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            byParamBuff[0][5]=(byte)numVal;
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.DeEmbedChannel][1], out numVal);
+            if((numVal<0)||(0x03<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.DeEmbedChannel).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            byParamBuff[0][6]=(byte)numVal;
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.ThruOut][1], out numVal);
+            if((numVal<0)||(0x01<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.ThruOut).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            byParamBuff[0][8]=(byte)numVal;
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.Sdi3gOutType][1], out numVal);
+            if((numVal<0)||(0x01<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.Sdi3gOutType).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            byParamBuff[0][9]=(byte)numVal;
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.SdiOutColor][1], out numVal);
+            if((numVal<0)||(0x02<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.SdiOutColor).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            byParamBuff[0][16]=(byte)numVal;
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.HdmiOutType][1], out numVal);
+            if((numVal<0)||(0x02<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.HdmiOutType).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            byParamBuff[0][17]=(byte)numVal;
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.HdmiOutColor][1], out numVal);
+            if((numVal<0)||(0x03<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.HdmiOutColor).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            byParamBuff[0][18]=(byte)numVal;
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.HdmiOutAudioCh][1], out numVal);
+            if((numVal<0)||(0x02<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.HdmiOutAudioCh).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            byParamBuff[0][19]=(byte)numVal;
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioDelayAuto][1], out numVal);
+            if((numVal<0)||(0x01<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.AudioDelayAuto).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            // AudioDelayAuto is not stored on its own. When it is 1, the delay byte [1][8] is set
+            // to 0xFF as an auto marker. The numeric delay is still range-checked and kept in
+            // m_AudioDelayVal, so the manual value survives a later switch back.
+            if (numVal==0x01)
+            {
+                int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioDelay][1], out numVal);
+                if((numVal<0)||(AUDIO_DELAY_MAX<numVal))
+                {
+                    log.Write((FormMain.ParamCsvFileKind.AudioDelay).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                    return false;
+                }
+                m_AudioDelayVal=numVal;
+                // 0xFF marks auto, so it must stay outside 0..AUDIO_DELAY_MAX. Otherwise auto
+                // could not be told apart from a real delay.
+                byParamBuff[1][8]=(byte)0xFFu;
+            } else {
+                int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioDelay][1], out numVal);
+                if((numVal<0)||(AUDIO_DELAY_MAX<numVal))
+                {
+                    log.Write((FormMain.ParamCsvFileKind.AudioDelay).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                    return false;
+                }
+                m_AudioDelayVal=numVal;
+                // In manual mode the delay itself is the byte. The (byte) cast silently truncates
+                // anything above 255, so AUDIO_DELAY_MAX has to stay below 255 to keep 0xFF free.
+                byParamBuff[1][8]=(byte)numVal;
+            }
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioInAnalogTermination][1], out numVal);
+            if((numVal<0)||(0x01<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.AudioInAnalogTermination).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            byParamBuff[1][9]=(byte)numVal;
+
+            double.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioInAnalogLevel][1], out doubleVal);
+            if((doubleVal<AUDIO_IN_ANALOG_LEVEL_MIN)||(AUDIO_IN_ANALOG_LEVEL_MAX<doubleVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.AudioInAnalogLevel).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            // The level must be an exact multiple of the step. Floating-point % can leave a tiny
+            // remainder with fractional steps, which would reject a valid value, so the step
+            // should be exactly representable in binary.
+            if(doubleVal%AUDIO_IN_ANALOG_LEVEL_STEP!=0)
+            {
+                log.Write((FormMain.ParamCsvFileKind.AudioInAnalogLevel).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_DIVISIBLE_NUM);
+                return false;
+            }
+            // The byte is the step index counted from the minimum. For example, with MIN = -10 and
+            // STEP = 0.5, a level of -8.5 is stored as (1.5 / 0.5) = 3.
+            byParamBuff[1][10]=(byte)((doubleVal-AUDIO_IN_ANALOG_LEVEL_MIN)/AUDIO_IN_ANALOG_LEVEL_STEP);
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioOutAnalogLevel][1], out numVal);
+            if((numVal<AUDIO_OUT_ANALOG_LEVEL_MIN)||(AUDIO_OUT_ANALOG_LEVEL_MAX<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.AudioOutAnalogLevel).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            // The byte is the offset from the minimum. For example, with MIN = -6, a level of 0 is
+            // stored as 6.
+            byParamBuff[1][11]=(byte)(numVal-AUDIO_OUT_ANALOG_LEVEL_MIN);
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioSrc][1], out numVal);
+            if((numVal<0)||(0x01<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.AudioSrc).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            byParamBuff[0][20]=(byte)numVal;
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.LOSOutType][1], out numVal);
+            if((numVal<0)||(0x01<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.LOSOutType).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            byParamBuff[0][24]=(byte)numVal;
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.LOSThreshold][1], out numVal);
+            if((numVal<0)||(0x0A<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.LOSThreshold).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            byParamBuff[0][25]=(byte)numVal;
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.MuteClearDelay][1], out numVal);
+            if((numVal<0)||(0x0A<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.MuteClearDelay).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            byParamBuff[0][26]=(byte)numVal;
+
+            double.TryParse(util.RecordList[(int)ParamCsvFileKind.DcInWarningThreshold][1], out doubleVal);
+            if((doubleVal<7.5)||(DC_IN_WARNING_THRESHOLD_MAX<doubleVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.DcInWarningThreshold).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            // Volts are stored as tenths above 7.5 V, so 12.0 V gives round(4.5 * 10) = 45.
+            // Math.Round absorbs floating-point error such as 44.999. Values between tenths are
+            // rounded, not rejected.
+            byParamBuff[0][27]=(byte)Math.Round((doubleVal-7.5)*10.0);
+
+            double.TryParse(util.RecordList[(int)ParamCsvFileKind.DcInShutdownThreshold][1], out doubleVal);
+            if((doubleVal<7.5)||(DC_IN_SHUTDOWN_THRESHOLD_MAX<doubleVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.DcInShutdownThreshold).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            // Same encoding as the warning threshold, tenths of a volt above 7.5. There is no
+            // check here that the shutdown threshold sits below the warning threshold.
+            byParamBuff[0][28]=(byte)Math.Round((doubleVal-7.5)*10.0);
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AutoPowerOffEnable][1], out numVal);
+            if((numVal<0)||(0x01<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.AutoPowerOffEnable).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            byParamBuff[0][29]=(byte)numVal;
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.SyncMode][1],out numVal);
+            if((numVal<0)||(1<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.SyncMode).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            byParamBuff[0][22]=(byte)numVal;
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.SyncFormat][1],out numVal);
+            if((numVal<0)||(SYNC_FORMAT_MAX<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.SyncFormat).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            byParamBuff[0][23]=(byte)numVal;
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.SyncPhaseH][1],out numVal);
+            if((numVal<SYNC_PHASE_H_MIN)||(SYNC_PHASE_H_MAX<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.SyncPhaseH).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            // BitConverter yields the int's bytes in machine order, which is little-endian on
+            // Windows, so index 0 is the low byte and index 1 the high byte. Only those two are
+            // stored, so a negative SYNC_PHASE_H_MIN value goes in as 16-bit two's complement; for
+            // example -1 is stored as 0xFF, 0xFF.
+            byVal = BitConverter.GetBytes(numVal);
+            byParamBuff[1][0]=byVal[0];
+            byParamBuff[1][1]=byVal[1];
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.SyncPhaseV][1],out numVal);
+            if((numVal<SYNC_PHASE_V_MIN)||(SYNC_PHASE_V_MAX<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.SyncPhaseV).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            // Same two-byte split as SyncPhaseH: the low byte goes to [1][2] and the high byte to
+            // [1][3]. The range check above is the only thing that keeps the value within 16 bits.
+            byVal = BitConverter.GetBytes(numVal);
+            byParamBuff[1][2]=byVal[0];
+            byParamBuff[1][3]=byVal[1];
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AoiOffsetH][1],out numVal);
+            if((numVal<AOI_OFFSET_H_MIN)||(AOI_OFFSET_H_MAX<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.AoiOffsetH).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            // Low byte to [1][4] and high byte to [1][5]. In selectDispMask, enable slot [1][5]
+            // drives pnlAOIOffsetH, so the high-byte index doubles as the panel flag.
+            byVal = BitConverter.GetBytes(numVal);
+            byParamBuff[1][4]=byVal[0];
+            byParamBuff[1][5]=byVal[1];
+
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AoiOffsetV][1],out numVal);
+            if((numVal<AOI_OFFSET_V_MIN)||(AOI_OFFSET_V_MAX<numVal))
+            {
+                log.Write((FormMain.ParamCsvFileKind.AoiOffsetV).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
+                return false;
+            }
+            // Low byte to [1][6] and high byte to [1][7]. Enable slot [1][7] drives pnlAOIOffsetV.
+            byVal = BitConverter.GetBytes(numVal);
+            byParamBuff[1][6]=byVal[0];
+            byParamBuff[1][7]=byVal[1];
+
+            // HDCP mode is not read from the file and is always reset to 0 on load.
+            byParamBuff[0][21]=0x00;
+
+            return  true;
+        }
+    }
+}
