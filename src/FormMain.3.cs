@@ -295,10 +295,10 @@ namespace AV_USB_RS
                     // 動作パラメータ取得
                     if (GetSettingData())
                     {
-                        // Byte SETTING_DATA_AOI_FSYNC_OFFSET_AREA_ENABLE of region 0 equal to 1
+                        // Byte Param1Detail.SyncMode of region 0 equal to 1
                         // turns frame sync on; any other value turns it off. If GetSettingData
                         // reports no change, bFrameSync keeps its previous value.
-                        if (bySettingBuffRead[0][SETTING_DATA_AOI_FSYNC_OFFSET_AREA_ENABLE] == 1)
+                        if (bySettingBuffRead[0][(int)Param1Detail.SyncMode] == 1)
                         {
                             bFrameSync = true;
                         }
@@ -344,7 +344,7 @@ namespace AV_USB_RS
                         // 変更があったら画像再セット
                         bParamChange = true;
 
-                        if (bySettingBuffRead[0][SETTING_DATA_AOI_FSYNC_OFFSET_AREA_ENABLE] == 1)
+                        if (bySettingBuffRead[0][(int)Param1Detail.SyncMode] == 1)
                         {
                             bFrameSync = true;
                         }
@@ -417,32 +417,32 @@ namespace AV_USB_RS
                                         {
                                             // 22byte目 今は一致しないので無視
                                             if ((region == 0)
-                                            && (i == SETTING_DATA_AOI_FSYNC_OFFSET_AREA_ENABLE))
+                                            && (i == (int)Param1Detail.SyncMode))
                                                 continue;
 
                                             // 9byte目SDI De-Embed Channel 今は一致しないので無視
                                             if ((region == 0)
-                                            && (i == SETTING_DATA_AUDIO_CONTROL_SDI_DE_EMBED_CHANNEL))
+                                            && (i == (int)Param1Detail.Sdi3gOutType))
                                                 continue;
 
                                             // 16byte目 SDI Output Mode 今は一致しないので無視
                                             if ((region == 0)
-                                            && (i == SETTING_DATA_OUTPUT_SDI_OUT_TYPE))
+                                            && (i == (int)Param1Detail.sdiOutColor))
                                                 continue;
 
                                             // 17byte目 Output Color Mode 今は一致しないので無視
                                             if ((region == 0)
-                                            && (i == SETTING_DATA_OUTPUT_COLOR_MODE))
+                                            && (i == (int)Param1Detail.HdmiOutType))
                                                 continue;
 
                                             // 18byte目 HDMI Output Mode 今は一致しないので無視
                                             if ((region == 0)
-                                            && (i == SETTING_DATA_OUTPUT_HDMI_OUT_TYPE))
+                                            && (i == (int)Param1Detail.HdmiOutColor))
                                                 continue;
 
                                             // 19byte目 HDMI Colour Mode 今は一致しないので無視
                                             if ((region == 0)
-                                            && (i == SETTING_DATA_OUTPUT_HDMI_COLOR_MODE))
+                                            && (i == (int)Param1Detail.HdmiAudioCh))
                                                 continue;
 
                                             ret = false;
@@ -456,7 +456,7 @@ namespace AV_USB_RS
                                 {
                                     log.Write(Properties.Resources.LOG_MSG_PARAM_CHECK + Properties.Resources.LOG_MSG_END);
 
-                                    if (bySettingBuffRead[0][SETTING_DATA_AOI_FSYNC_OFFSET_AREA_ENABLE] == 1)
+                                    if (bySettingBuffRead[0][(int)Param1Detail.SyncMode] == 1)
                                     {
                                         bFrameSync = true;
                                     }
@@ -524,13 +524,13 @@ namespace AV_USB_RS
         // バージョン取得
         private bool GetVersion()
         {
-            byte[] command = {(byte)'M', (byte)'V', CMD_GET_VERSION, 0x00, 0x00 };
+            byte[] command = {(byte)'M', (byte)'V', CMD_CODE_GET_VERSION, 0x00, 0x00 };
             byte[] result;
 
             // m_nSeqNo is a byte-sized sequence number that is incremented before every command.
             // The size field is 0 because this request carries no data.
-            command[(int)POS_CMD_SEQNO] = ++m_nSeqNo;
-            command[(int)POS_CMD_SIZE] = 0;
+            command[(int)INDEX_SEQ_NO] = ++m_nSeqNo;
+            command[(int)INDEX_DATA_SIZE] = 0;
             if(!SendCmdAndReadAns(command, command.Length, out result))
             {
                 log.Write(Properties.Resources.LOG_INFO_ERROR + Properties.Resources.LOG_MSG_READ_ANS_FAILED);
@@ -539,13 +539,13 @@ namespace AV_USB_RS
             }
             // When the result is not COMPLETE, the labels keep their old text, yet the method
             // still returns true. Only a transport failure is treated as an error.
-            if (result[POS_ANS_RESULT] == ANS_RESULT_COMPLETE)
+            if (result[INDEX_DATA_ANS_RESULT] == RESULT_CODE_OK)
             {
                 byte[] version = new byte[6];
 
                 // Six bytes follow the result: three for firmware and three for FPGA. They are
                 // shown as hex pairs; for example 01 02 0A is shown as "01.02.0A".
-                Array.Copy(result, POS_ANS_INFO, version, 0, version.Length);
+                Array.Copy(result, INDEX_DATA_ANS_VERSION, version, 0, version.Length);
 
                 lblSelectFwVersion.Text = version[0].ToString("X2") + "." + version[1].ToString("X2") + "." + version[2].ToString("X2");
                 lblSelectFpgaVersion.Text = version[3].ToString("X2") + "." + version[4].ToString("X2") + "." + version[5].ToString("X2");
@@ -556,22 +556,22 @@ namespace AV_USB_RS
         // シリアルナンバー取得
         private bool GetSerialNumber()
         {
-            byte[] command = { (byte)'M', (byte)'V', CMD_GET_SERIAL_NUM, 0x00, 0x00 };
+            byte[] command = { (byte)'M', (byte)'V', CMD_CODE_GET_SERIAL_NUMBER, 0x00, 0x00 };
             byte[] result;
 
-            command[(int)POS_CMD_SEQNO] = ++m_nSeqNo;
-            command[(int)POS_CMD_SIZE] = 0;
+            command[(int)INDEX_SEQ_NO] = ++m_nSeqNo;
+            command[(int)INDEX_DATA_SIZE] = 0;
             if (!SendCmdAndReadAns(command, command.Length, out result))
             {
                 log.Write(Properties.Resources.LOG_INFO_ERROR + Properties.Resources.LOG_MSG_READ_ANS_FAILED);
                 CloseUSB();
                 return false;
             }
-            if (result[POS_ANS_RESULT] == ANS_RESULT_COMPLETE)
+            if (result[INDEX_DATA_ANS_RESULT] == RESULT_CODE_OK)
             {
                 byte[] serial = new byte[8];
 
-                Array.Copy(result, POS_ANS_INFO, serial, 0, serial.Length);
+                Array.Copy(result, INDEX_DATA_ANS_SERIAL_NUMBER, serial, 0, serial.Length);
 
                 // The eight bytes are shown as ASCII text exactly as received, including any
                 // padding bytes.
@@ -583,23 +583,23 @@ namespace AV_USB_RS
         // 動作モード取得
         private bool GetOperatingMode()
         {
-            byte[] command = { (byte)'M', (byte)'V', CMD_GET_OPERATING_MODE, 0x00, 0x00 };
+            byte[] command = { (byte)'M', (byte)'V', CMD_CODE_GET_OPERATING_MODE, 0x00, 0x00 };
             byte[] result;
 
-            command[(int)POS_CMD_SEQNO] = ++m_nSeqNo;
-            command[(int)POS_CMD_SIZE] = 0;
+            command[(int)INDEX_SEQ_NO] = ++m_nSeqNo;
+            command[(int)INDEX_DATA_SIZE] = 0;
             if (!SendCmdAndReadAns(command, command.Length, out result))
             {
                 log.Write(Properties.Resources.LOG_INFO_ERROR + Properties.Resources.LOG_MSG_READ_ANS_FAILED);
                 CloseUSB();
                 return false;
             }
-            if (result[POS_ANS_RESULT] == ANS_RESULT_COMPLETE)
+            if (result[INDEX_DATA_ANS_RESULT] == RESULT_CODE_OK)
             {
                 // The mode byte is used directly as an index into OPERATING_MODES, so any value
                 // outside that table throws.
-                lblSelectMode.Text = OPERATING_MODES[result[POS_ANS_INFO]];
-                setOpeModeDisp(result[POS_ANS_INFO]);
+                lblSelectMode.Text = OPERATING_MODES[result[INDEX_DATA_ANS_OPERATING_MODE]];
+                setOpeModeDisp(result[INDEX_DATA_ANS_OPERATING_MODE]);
             }
             return true;
         }
@@ -671,23 +671,23 @@ namespace AV_USB_RS
         private bool GetSettingData()
         {
             byte[][] data = new byte[2][] { new byte[SIZE_DATA_SETTING_DATA], new byte[SIZE_DATA_SETTING_DATA] };
-            byte[] command = { (byte)'M', (byte)'V', CMD_GET_SETTING_DATA, 0x00, 0x01, 0x00 };
+            byte[] command = { (byte)'M', (byte)'V', CMD_CODE_GET_SETTING, 0x00, 0x01, 0x00 };
             byte[] result;
 
             // Two requests are sent, with data byte 0 and then 1, one for each settings region. A
             // region whose answer is not COMPLETE stays all zeros in data.
             for (int setting = 0; setting < 2; setting++)
             {
-                command[(int)POS_CMD_SEQNO] = ++m_nSeqNo;
-                command[(int)POS_CMD_DATA] = (byte)setting;
+                command[(int)INDEX_SEQ_NO] = ++m_nSeqNo;
+                command[(int)INDEX_DATA_START] = (byte)setting;
                 if (!SendCmdAndReadAns(command, command.Length, out result))
                 {
                     CloseUSB();
                     return false;
                 }
-                if (result[POS_ANS_RESULT] == ANS_RESULT_COMPLETE)
+                if (result[INDEX_DATA_ANS_RESULT] == RESULT_CODE_OK)
                 {
-                    Array.Copy(result, POS_ANS_INFO, data[setting], 0, SIZE_DATA_SETTING_DATA);
+                    Array.Copy(result, INDEX_DATA_ANS_SETTING, data[setting], 0, SIZE_DATA_SETTING_DATA);
                 }
             }
 
@@ -722,40 +722,40 @@ namespace AV_USB_RS
         // スイッチ情報取得
         private void GetSwitchInfo()
         {
-            byte[] command = { (byte)'M', (byte)'V', CMD_GET_SWITCH_INFO, 0x00, 0x00 };
+            byte[] command = { (byte)'M', (byte)'V', CMD_CODE_GET_SWITCH_INFO, 0x00, 0x00 };
             byte[] result;
 
-            command[(int)POS_CMD_SEQNO] = ++m_nSeqNo;
-            command[(int)POS_CMD_SIZE] = 0;
+            command[(int)INDEX_SEQ_NO] = ++m_nSeqNo;
+            command[(int)INDEX_DATA_SIZE] = 0;
             if (!SendCmdAndReadAns(command, command.Length, out result))
             {
                 CloseUSB();
                 return;
             }
 
-            if (result[POS_ANS_RESULT] == ANS_RESULT_COMPLETE)
+            if (result[INDEX_DATA_ANS_RESULT] == RESULT_CODE_OK)
             {
-                Array.Copy(result, POS_ANS_INFO, bySwichInfo, 0, bySwichInfo.Length);
+                Array.Copy(result, INDEX_DATA_ANS_SWITCH_INFO, bySwichInfo, 0, bySwichInfo.Length);
             }
         }
 
         // 入検出力　解像度情報取得
         private void GetInOutFormatInfo()
         {
-            byte[] command = { (byte)'M', (byte)'V', CMD_GET_IN_OUT_FORMAT, 0x00, 0x00 };
+            byte[] command = { (byte)'M', (byte)'V', CMD_CODE_GET_INOUT_FORMAT_INFO, 0x00, 0x00 };
             byte[] result;
 
-            command[(int)POS_CMD_SEQNO] = ++m_nSeqNo;
-            command[(int)POS_CMD_SIZE] = 0;
+            command[(int)INDEX_SEQ_NO] = ++m_nSeqNo;
+            command[(int)INDEX_DATA_SIZE] = 0;
             if (!SendCmdAndReadAns(command, command.Length, out result))
             {
                 CloseUSB();
                 return;
             }
 
-            if (result[POS_ANS_RESULT] == ANS_RESULT_COMPLETE)
+            if (result[INDEX_DATA_ANS_RESULT] == RESULT_CODE_OK)
             {
-                byte input_format = result[POS_ANS_INFO];
+                byte input_format = result[INDEX_DATA_ANS_INOUT_FORMAT_INFO];
                 // An input format index past the end of STR_INPUT_FORMAT shows the default text
                 // instead of throwing.
                 if(input_format >= (byte)STR_INPUT_FORMAT.Length)
@@ -768,7 +768,7 @@ namespace AV_USB_RS
                 }
                 // Each flag is true only when its byte equals 1. If the request is not COMPLETE,
                 // the flags keep their earlier values.
-                if (result[POS_ANS_INFO + (int)POS_IN_OUT_FORMAT_FIXED_422] == 1)
+                if (result[INDEX_DATA_ANS_INOUT_FORMAT_INFO + (int)POS_IN_OUT_FORMAT_FIXED_422] == 1)
                 {
                     bFixed422 = true;
                 }
@@ -776,7 +776,7 @@ namespace AV_USB_RS
                 {
                     bFixed422 = false;
                 }
-                if (result[POS_ANS_INFO + (int)POS_IN_OUT_FORMAT_FIXED_LEVELA] == 1)
+                if (result[INDEX_DATA_ANS_INOUT_FORMAT_INFO + (int)POS_IN_OUT_FORMAT_FIXED_LEVELA] == 1)
                 {
                     bFixedLevelA = true;
                 }
@@ -784,7 +784,7 @@ namespace AV_USB_RS
                 {
                     bFixedLevelA = false;
                 }
-                if (result[POS_ANS_INFO + (int)POS_IN_OUT_FORMAT_HDMI_OUT_DVI_MODE] == 1)
+                if (result[INDEX_DATA_ANS_INOUT_FORMAT_INFO + (int)POS_IN_OUT_FORMAT_HDMI_OUT_DVI_MODE] == 1)
                 {
                     bHdmiOutDviMode = true;
                 }
@@ -799,21 +799,21 @@ namespace AV_USB_RS
         private bool GetOpeParam()
         {
             byte[][] data = new byte[2][] { new byte[SIZE_DATA_SETTING_DATA], new byte[SIZE_DATA_SETTING_DATA] };
-            byte[] command = { (byte)'M', (byte)'V', CMD_GET_OPE_PARAM, 0x00, 0x01, 0x00 };
+            byte[] command = { (byte)'M', (byte)'V', CMD_CODE_GET_PARAM, 0x00, 0x01, 0x00 };
             byte[] result;
 
             for (int setting = 0; setting < 2; setting++)
             {
-                command[(int)POS_CMD_SEQNO] = ++m_nSeqNo;
-                command[(int)POS_CMD_DATA] = (byte)setting;
+                command[(int)INDEX_SEQ_NO] = ++m_nSeqNo;
+                command[(int)INDEX_DATA_START] = (byte)setting;
                 if (!SendCmdAndReadAns(command, command.Length, out result))
                 {
                     CloseUSB();
                     return false;
                 }
-                if (result[POS_ANS_RESULT] == ANS_RESULT_COMPLETE)
+                if (result[INDEX_DATA_ANS_RESULT] == RESULT_CODE_OK)
                 {
-                    Array.Copy(result, POS_ANS_INFO, data[setting], 0, SIZE_DATA_SETTING_DATA);
+                    Array.Copy(result, INDEX_DATA_ANS_PARAM, data[setting], 0, SIZE_DATA_SETTING_DATA);
                 }
             }
 
@@ -843,12 +843,12 @@ namespace AV_USB_RS
             // This position carries SIZE_DATA_SETTING_DATA, where the read commands carry a
             // command code.
             command[2] = SIZE_DATA_SETTING_DATA;
-            command[POS_CMD_SEQNO] = ++m_nSeqNo;
-            command[POS_CMD_SIZE] = SIZE_CMD_DATA_UPDATE_SETTING;
+            command[INDEX_SEQ_NO] = ++m_nSeqNo;
+            command[INDEX_DATA_SIZE] = SIZE_CMD_DATA_UPDATE_SETTING;
             // The first data byte selects the region, 0 or 1, and the full settings block,
             // checksum included, follows it.
-            command[POS_CMD_DATA] = kind; // 1byte目
-            Array.Copy(bySettingBuff, 0, command, POS_CMD_DATA + 1, SIZE_DATA_SETTING_DATA);
+            command[INDEX_DATA_START] = kind; // 1byte目
+            Array.Copy(bySettingBuff, 0, command, INDEX_DATA_START + 1, SIZE_DATA_SETTING_DATA);
             if (!SendCmdAndReadAns(command, command.Length, out result))
             {
                 CloseUSB();
@@ -856,7 +856,7 @@ namespace AV_USB_RS
             }
             // A rejected update returns false without closing the connection, so the caller can
             // try again.
-            if (result[POS_ANS_RESULT] != ANS_RESULT_COMPLETE)
+            if (result[INDEX_DATA_ANS_RESULT] != RESULT_CODE_OK)
             {
                 return false;
             }

@@ -235,6 +235,10 @@ namespace AV_USB_RS
         private const int INDEX_DATA_ANS_VERSION = 6;
         private const int INDEX_DATA_ANS_INOUT_FORMAT_INFO = 6;
         private const int INDEX_DATA_ANS_PARAM = 6;
+        //入出力フォーマット情報 (入力フォーマットからのオフセット)
+        private const int POS_IN_OUT_FORMAT_FIXED_422 = 1; // 4:2:2固定
+        private const int POS_IN_OUT_FORMAT_FIXED_LEVELA = 2; // LevelA固定
+        private const int POS_IN_OUT_FORMAT_HDMI_OUT_DVI_MODE = 3; // HDMI出力DVIモード
 
         // USB通信
         private const int SIZE_READ_WIRTE_DATA = 64; // Arriaは64が最大！ Movieは256が最大
