@@ -21,7 +21,6 @@ namespace AV_USB_RS.Tests
             Run(new string[0], () =>
             {
                 FormMain form = Start();
-                Tick(form);
                 Assert.Empty(Get<ListBox>(form, "listSelect").Items);
                 Assert.False(Get<Panel>(form, "pnlModeSw").Visible);
                 Assert.False(Get<Label>(form, "lblPnlAudio").Visible);
@@ -49,7 +48,6 @@ namespace AV_USB_RS.Tests
             Run(new[] { UNIT }, () =>
             {
                 FormMain form = Start();
-                Tick(form);
                 Assert.Equal("AV-5sSH", Get<Label>(form, "lblSelectMode").Text);
                 Assert.Equal("SN000001", Get<Label>(form, "lblSelectSerialNum").Text);
                 Assert.Equal("01.02.03", Get<Label>(form, "lblSelectFwVersion").Text);
@@ -64,7 +62,6 @@ namespace AV_USB_RS.Tests
             Run(new[] { UNIT }, () =>
             {
                 FormMain form = Start();
-                Tick(form);
                 Assert.True(Get<RadioButton>(form, "radAudioEmbedderOn").Checked);
                 Assert.Equal(12.0m, decimal.Parse(Get<NumericUpDown>(form, "numDcInWarningThreshold").Text));
                 Assert.Equal(0, Get<ComboBox>(form, "cmbSyncFormat").SelectedIndex);
@@ -85,7 +82,6 @@ namespace AV_USB_RS.Tests
             Run(new[] { UNIT }, () =>
             {
                 FormMain form = Start();
-                Tick(form);
                 Get<RadioButton>(form, "radAudioTypeAES3").Checked = true;
                 Apply(form);
 
@@ -103,12 +99,7 @@ namespace AV_USB_RS.Tests
             Run(new[] { UNIT }, () =>
             {
                 FormMain form = Start();
-                Tick(form);
-                string csv = Path.Combine(Folder, "export.csv");
-                File.Delete(csv);
-                using (new Dialogs().File(csv)) Click(form, "btnFileExport");
-
-                string[] lines = File.ReadAllLines(csv);
+                string[] lines = File.ReadAllLines(Export(form, "export.csv"));
                 byte[][] write = Get<byte[][]>(form, "bySettingBuffWrite");
                 Assert.Equal(new[] { "Av,", "FILE_VERSION,1.0", "MODEL,3", ",", "ModeSw," }, lines.Take(5));
                 Assert.Contains("AUDIO_EMBEDDER," + write[0][1], lines);
@@ -125,10 +116,7 @@ namespace AV_USB_RS.Tests
             Run(new[] { UNIT }, () =>
             {
                 FormMain form = Start();
-                Tick(form);
-                string csv = Path.Combine(Folder, "import.csv");
-                File.Delete(csv);
-                using (new Dialogs().File(csv)) Click(form, "btnFileExport");
+                string csv = Export(form, "import.csv");
                 string[] lines = File.ReadAllLines(csv);
 
                 File.WriteAllLines(csv, lines.Select(l => l == "AUDIO_TYPE,0" ? "AUDIO_TYPE,1" : l.StartsWith("VOLT_WARNING") ? "VOLT_WARNING_THRESHOLD,13.5" : l));
@@ -151,7 +139,6 @@ namespace AV_USB_RS.Tests
             Run(new[] { UNIT }, () =>
             {
                 FormMain form = Start();
-                Tick(form);
                 Get<RadioButton>(form, "radAudioTypeAES3").Checked = true;
                 Apply(form);
 
@@ -170,7 +157,6 @@ namespace AV_USB_RS.Tests
             Run(new[] { UNIT }, () =>
             {
                 FormMain form = Start();
-                Tick(form);
                 byte[] fpga = Enumerable.Range(0, 150).Select(i => (byte)(i * 7)).ToArray();
                 string bin = UpdateFile(fpga, Cyacd(SimulatedUnits.SiliconId, 3));
 
@@ -201,7 +187,6 @@ namespace AV_USB_RS.Tests
                 File.WriteAllText(IniFile, "[Log]\nlogMode=2\n");
                 File.Delete(LogFile);
                 FormMain form = Start();
-                Tick(form);
                 Assert.Contains(Properties.Resources.LOG_MSG_APP_TITLE + Properties.Resources.LOG_MSG_START, File.ReadAllText(LogFile));
 
                 string folder = Directory.CreateDirectory(Path.Combine(Folder, "exports")).FullName;
@@ -211,7 +196,6 @@ namespace AV_USB_RS.Tests
                 Assert.Contains("[Path]", File.ReadAllLines(IniFile));
 
                 FormMain next = Start();
-                Tick(next);
                 Dialogs dialogs = new Dialogs().File(csv);
                 using (dialogs) Click(next, "btnFileImport");
                 Assert.Equal(new[] { folder }, dialogs.Folders);

@@ -30,7 +30,6 @@ namespace AV_USB_RS.Tests
             Run(new[] { UNIT }, () =>
             {
                 FormMain form = Start();
-                Tick(form);
                 HID hid = Get<HID>(form, "m_hid");
                 byte[] answer;
 
@@ -57,10 +56,7 @@ namespace AV_USB_RS.Tests
             Run(new[] { UNIT }, () =>
             {
                 FormMain form = Start();
-                Tick(form);
-                string csv = Path.Combine(Folder, "rules.csv");
-                File.Delete(csv);
-                using (new Dialogs().File(csv)) Click(form, "btnFileExport");
+                string csv = Export(form, "rules.csv");
                 string[] lines = File.ReadAllLines(csv);
                 Func<string, string, bool> read = (key, value) =>
                 {
@@ -147,7 +143,6 @@ namespace AV_USB_RS.Tests
             Run(new[] { UNIT }, () =>
             {
                 FormMain form = Start();
-                Tick(form);
                 Assert.True(form.UpdateFW());
                 BootLoad boot = new BootLoad(form.frmUpdate, SimulatedUnits.VendorId, SimulatedUnits.BootProductId);
                 string firmware = Path.Combine(Folder, "firmware.txt");

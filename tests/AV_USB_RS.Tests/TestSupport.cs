@@ -83,13 +83,15 @@ namespace AV_USB_RS.Tests
         }
 
         /// <summary>
-        /// Shows FormMain (its Load runs), then stops its USB timer so that the test ticks it.
+        /// Shows FormMain (its Load runs), then stops its USB timer and ticks it twice by hand, so
+        /// that the selected unit is connected and shown.
         /// </summary>
         public static FormMain Start()
         {
             FormMain form = new FormMain();
             form.Show();
             Get<System.Windows.Forms.Timer>(form, "timerUSBCheck").Stop();
+            Tick(form);
             return form;
         }
 
@@ -111,6 +113,17 @@ namespace AV_USB_RS.Tests
         {
             Call(form, "btnCmd_Click", Get<Button>(form, button), EventArgs.Empty);
             Get<System.Windows.Forms.Timer>(form, "timerUSBCheck").Stop();
+        }
+
+        /// <summary>
+        /// Exports the settings through the export button and its file dialog.
+        /// </summary>
+        public static string Export(FormMain form, string name)
+        {
+            string csv = Path.Combine(Folder, name);
+            File.Delete(csv);
+            using (new Dialogs().File(csv)) Click(form, "btnFileExport");
+            return csv;
         }
 
         public static T Get<T>(object target, string name)
@@ -215,7 +228,8 @@ namespace AV_USB_RS.Tests
         }
 
         /// <summary>
-        /// Types the path into the open file dialog and confirms it.
+        /// Types the path into the open file dialog (Mono's, reached through its fields) and
+        /// confirms it.
         /// </summary>
         public Dialogs File(string path)
         {
