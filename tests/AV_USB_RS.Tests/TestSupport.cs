@@ -131,11 +131,6 @@ namespace AV_USB_RS.Tests
             return (T)field(target.GetType(), name).GetValue(target);
         }
 
-        public static void Set(object target, string name, object value)
-        {
-            field(target.GetType(), name).SetValue(target, value);
-        }
-
         public static object Call(object target, string name, params object[] args)
         {
             return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
