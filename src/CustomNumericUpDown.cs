@@ -90,8 +90,8 @@ namespace AV_USB_RS
 			catch
 			{
 				//文字でぶち込まれた場合の考慮
-				//変更前の値に戻す
-				Value = (decimal)preValue;
+				//変更前の値に戻す (範囲外ならMinimum..Maximumに収める)
+				Value = Math.Min(Math.Max((decimal)preValue, Minimum), Maximum);
 
 				if (2 == DecimalPlaces)
 				{
@@ -135,7 +135,7 @@ namespace AV_USB_RS
 						// the step below, for example Minimum 0, Increment 0.5, typed 1.3 gives
 						// 1.0. Only the first 100 steps are searched; beyond that Value is left
 						// unchanged.
-						if ((tmpD - (double)Minimum) % (double)Increment == 0)
+						if (((decimal)tmpD - Minimum) % Increment == 0)
 						{
 							//正常値
 							Value = (decimal)tmpD;
@@ -200,11 +200,11 @@ namespace AV_USB_RS
 
 				if (2 == DecimalPlaces)
 				{
-					base.Text = string.Format(value, "+0.00;-0.00;0.00");
+					base.Text = Value.ToString("+0.00;-0.00;0.00");
 				}
 				else
 				{
-					base.Text = string.Format(value, "+0;-0;0");
+					base.Text = Value.ToString("+0;-0;0");
 				}
 			}
 		}

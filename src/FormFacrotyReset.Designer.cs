@@ -34,8 +34,13 @@ namespace AV_USB_RS
             g.DrawIcon(SystemIcons.Warning, 0, 0);
             g.Dispose();
 
-            //PictureBoxに表示
+            //PictureBoxに表示 (前回のビットマップは破棄)
+            Image old = picCaution.Image;
             picCaution.Image = b;
+            if (old != null)
+            {
+                old.Dispose();
+            }
 
         }
         private void btnCancel_Click(object sender, System.EventArgs e)

@@ -397,7 +397,13 @@ namespace AV_USB_RS
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                // Polling and change handling start again after a failed action.
+                log.Write(Properties.Resources.LOG_INFO_ERROR, ex);
+                paramImportFlag = false;
+                timerUSBCheck.Start();
+            }
         }
 
         private void timerUSBCheck_Tick(object sender, EventArgs e)
@@ -430,6 +436,7 @@ namespace AV_USB_RS
                 {
                     if (ConnectUSB() == false)
                     {
+                        this.ResumeLayout();
                         return;
                     }
                     // Waits half a second after connecting before the device is queried.

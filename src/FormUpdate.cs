@@ -237,22 +237,22 @@ namespace AV_USB_RS
 
             Application.UseWaitCursor = true;
             this.Text = "Waiting...";
-            bgWorker.RunWorkerAsync(100);
+            bgWorker.RunWorkerAsync(txtFilePath.Text);
         }
 
         private void bgWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            int arg = (int)e.Argument;
+            string filePath = (string)e.Argument;
             worker = (BackgroundWorker)sender;
 
             //FPGA アップデート処理
-            if (!UpdateFpga(txtFilePath.Text))
+            if (!UpdateFpga(filePath))
             {
                 e.Result = AV_USB_RS.Properties.Resources.MsgBoxSystemUpdateErrTitle;
                 return;
             }
             //FW アップデート処理
-            if (!UpdateFw(txtFilePath.Text))
+            if (!UpdateFw(filePath))
             {
                 e.Result = AV_USB_RS.Properties.Resources.MsgBoxSystemUpdateErrTitle;
                 return;
@@ -274,10 +274,11 @@ namespace AV_USB_RS
 
         private void bgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            this.Text = e.Result.ToString();
+            // 処理中の例外は失敗として扱う
+            this.Text = (e.Error == null) ? e.Result.ToString() : AV_USB_RS.Properties.Resources.MsgBoxSystemUpdateErrTitle;
             Application.UseWaitCursor = false;
 
-            if (e.Result.ToString() == AV_USB_RS.Properties.Resources.MSG_INFO_UPDATE_SUCCESS)
+            if (e.Error == null && e.Result.ToString() == AV_USB_RS.Properties.Resources.MSG_INFO_UPDATE_SUCCESS)
             {
                 Thread.Sleep(1000);
                 //完了

@@ -130,6 +130,11 @@ namespace AV_USB_RS.Tests
                 using (dialogs) Click(form, "btnFileImport");
                 Assert.Equal(new[] { Properties.Resources.MsgBoxParamFileErrDetail }, dialogs.Messages);
                 Assert.Equal(1, SimulatedUnits.Find("SN000001").Settings[0][0]);
+
+                // a file cut short fails the import, and polling goes on
+                File.WriteAllLines(csv, lines.Take(1));
+                using (new Dialogs().File(csv)) Call(form, "btnCmd_Click", Get<Button>(form, "btnFileImport"), EventArgs.Empty);
+                Assert.True(Get<System.Windows.Forms.Timer>(form, "timerUSBCheck").Enabled);
             });
         }
 
