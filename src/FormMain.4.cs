@@ -286,7 +286,7 @@ namespace AV_USB_RS
                     radLosOutTypeFreeze.Checked = true;
                 }
                 //ビデオロス信号歯抜け検出
-                numLosThreshold.Text = byReadBuff[0][25].ToString();
+                numLosThreshold.Text = byReadBuff[0][(int)Param1Detail.LosThresh].ToString();
                 //ビデオロス音消し遅延期間
                 numMuteClearDelay.Text = byReadBuff[0][26].ToString();
                 //DCレギュレータ　入力 警告閾値

@@ -248,7 +248,7 @@ namespace AV_USB_RS
 
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeyLosThreshold);
-            list.Add(byParamBuff[0][0x19].ToString());
+            list.Add(byParamBuff[0][(int)Param1Detail.LosThresh].ToString());
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
