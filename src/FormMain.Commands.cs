@@ -524,13 +524,13 @@ namespace AV_USB_RS
         // バージョン取得
         private bool GetVersion()
         {
-            byte[] command = {(byte)'M', (byte)'V', CMD_CODE_GET_VERSION, 0x00, 0x00 };
+            byte[] command = { MACHINE_CODE_1, MACHINE_CODE_2, CMD_CODE_GET_VERSION, 0x00, 0x00 };
             byte[] result;
 
             // m_nSeqNo is a byte-sized sequence number that is incremented before every command.
             // The size field is 0 because this request carries no data.
-            command[(int)INDEX_SEQ_NO] = ++m_nSeqNo;
-            command[(int)INDEX_DATA_SIZE] = 0;
+            command[INDEX_SEQ_NO] = ++m_nSeqNo;
+            command[INDEX_DATA_SIZE] = SIZE_CMD_DATA_GET_VERSION;
             if(!SendCmdAndReadAns(command, command.Length, out result))
             {
                 log.Write(Properties.Resources.LOG_INFO_ERROR + Properties.Resources.LOG_MSG_READ_ANS_FAILED);
@@ -541,7 +541,7 @@ namespace AV_USB_RS
             // still returns true. Only a transport failure is treated as an error.
             if (result[INDEX_DATA_ANS_RESULT] == RESULT_CODE_OK)
             {
-                byte[] version = new byte[6];
+                byte[] version = new byte[SIZE_DATA_VERSION];
 
                 // Six bytes follow the result: three for firmware and three for FPGA. They are
                 // shown as hex pairs; for example 01 02 0A is shown as "01.02.0A".
@@ -556,11 +556,11 @@ namespace AV_USB_RS
         // シリアルナンバー取得
         private bool GetSerialNumber()
         {
-            byte[] command = { (byte)'M', (byte)'V', CMD_CODE_GET_SERIAL_NUMBER, 0x00, 0x00 };
+            byte[] command = { MACHINE_CODE_1, MACHINE_CODE_2, CMD_CODE_GET_SERIAL_NUMBER, 0x00, 0x00 };
             byte[] result;
 
-            command[(int)INDEX_SEQ_NO] = ++m_nSeqNo;
-            command[(int)INDEX_DATA_SIZE] = 0;
+            command[INDEX_SEQ_NO] = ++m_nSeqNo;
+            command[INDEX_DATA_SIZE] = SIZE_CMD_DATA_GET_SERIAL_NUMBER;
             if (!SendCmdAndReadAns(command, command.Length, out result))
             {
                 log.Write(Properties.Resources.LOG_INFO_ERROR + Properties.Resources.LOG_MSG_READ_ANS_FAILED);
@@ -569,7 +569,7 @@ namespace AV_USB_RS
             }
             if (result[INDEX_DATA_ANS_RESULT] == RESULT_CODE_OK)
             {
-                byte[] serial = new byte[8];
+                byte[] serial = new byte[SIZE_DATA_SERIAL_NUMBER];
 
                 Array.Copy(result, INDEX_DATA_ANS_SERIAL_NUMBER, serial, 0, serial.Length);
 
@@ -583,11 +583,11 @@ namespace AV_USB_RS
         // 動作モード取得
         private bool GetOperatingMode()
         {
-            byte[] command = { (byte)'M', (byte)'V', CMD_CODE_GET_OPERATING_MODE, 0x00, 0x00 };
+            byte[] command = { MACHINE_CODE_1, MACHINE_CODE_2, CMD_CODE_GET_OPERATING_MODE, 0x00, 0x00 };
             byte[] result;
 
-            command[(int)INDEX_SEQ_NO] = ++m_nSeqNo;
-            command[(int)INDEX_DATA_SIZE] = 0;
+            command[INDEX_SEQ_NO] = ++m_nSeqNo;
+            command[INDEX_DATA_SIZE] = SIZE_CMD_DATA_GET_OPERATING_MODE;
             if (!SendCmdAndReadAns(command, command.Length, out result))
             {
                 log.Write(Properties.Resources.LOG_INFO_ERROR + Properties.Resources.LOG_MSG_READ_ANS_FAILED);
@@ -671,15 +671,15 @@ namespace AV_USB_RS
         private bool GetSettingData()
         {
             byte[][] data = new byte[2][] { new byte[SIZE_DATA_SETTING_DATA], new byte[SIZE_DATA_SETTING_DATA] };
-            byte[] command = { (byte)'M', (byte)'V', CMD_CODE_GET_SETTING, 0x00, 0x01, 0x00 };
+            byte[] command = { MACHINE_CODE_1, MACHINE_CODE_2, CMD_CODE_GET_SETTING, 0x00, SIZE_CMD_DATA_GET_SETTING, 0x00 };
             byte[] result;
 
             // Two requests are sent, with data byte 0 and then 1, one for each settings region. A
             // region whose answer is not COMPLETE stays all zeros in data.
             for (int setting = 0; setting < 2; setting++)
             {
-                command[(int)INDEX_SEQ_NO] = ++m_nSeqNo;
-                command[(int)INDEX_DATA_START] = (byte)setting;
+                command[INDEX_SEQ_NO] = ++m_nSeqNo;
+                command[INDEX_DATA_START] = (byte)setting;
                 if (!SendCmdAndReadAns(command, command.Length, out result))
                 {
                     CloseUSB();
@@ -722,11 +722,11 @@ namespace AV_USB_RS
         // スイッチ情報取得
         private void GetSwitchInfo()
         {
-            byte[] command = { (byte)'M', (byte)'V', CMD_CODE_GET_SWITCH_INFO, 0x00, 0x00 };
+            byte[] command = { MACHINE_CODE_1, MACHINE_CODE_2, CMD_CODE_GET_SWITCH_INFO, 0x00, 0x00 };
             byte[] result;
 
-            command[(int)INDEX_SEQ_NO] = ++m_nSeqNo;
-            command[(int)INDEX_DATA_SIZE] = 0;
+            command[INDEX_SEQ_NO] = ++m_nSeqNo;
+            command[INDEX_DATA_SIZE] = SIZE_CMD_DATA_GET_SWITCH_INFO;
             if (!SendCmdAndReadAns(command, command.Length, out result))
             {
                 CloseUSB();
@@ -742,11 +742,11 @@ namespace AV_USB_RS
         // 入検出力　解像度情報取得
         private void GetInOutFormatInfo()
         {
-            byte[] command = { (byte)'M', (byte)'V', CMD_CODE_GET_INOUT_FORMAT_INFO, 0x00, 0x00 };
+            byte[] command = { MACHINE_CODE_1, MACHINE_CODE_2, CMD_CODE_GET_INOUT_FORMAT_INFO, 0x00, 0x00 };
             byte[] result;
 
-            command[(int)INDEX_SEQ_NO] = ++m_nSeqNo;
-            command[(int)INDEX_DATA_SIZE] = 0;
+            command[INDEX_SEQ_NO] = ++m_nSeqNo;
+            command[INDEX_DATA_SIZE] = SIZE_CMD_DATA_GET_INOUT_FORMAT_INFO;
             if (!SendCmdAndReadAns(command, command.Length, out result))
             {
                 CloseUSB();
@@ -758,7 +758,7 @@ namespace AV_USB_RS
                 byte input_format = result[INDEX_DATA_ANS_INOUT_FORMAT_INFO];
                 // An input format index past the end of STR_INPUT_FORMAT shows the default text
                 // instead of throwing.
-                if(input_format >= (byte)STR_INPUT_FORMAT.Length)
+                if(input_format >= STR_INPUT_FORMAT.Length)
                 {
                     txtInputFormat.Text = Properties.Resources.ParamInputFormatTxtDefault;
                 }
@@ -768,7 +768,7 @@ namespace AV_USB_RS
                 }
                 // Each flag is true only when its byte equals 1. If the request is not COMPLETE,
                 // the flags keep their earlier values.
-                if (result[INDEX_DATA_ANS_INOUT_FORMAT_INFO + (int)POS_IN_OUT_FORMAT_FIXED_422] == 1)
+                if (result[INDEX_DATA_ANS_INOUT_FORMAT_INFO + POS_IN_OUT_FORMAT_FIXED_422] == 1)
                 {
                     bFixed422 = true;
                 }
@@ -776,7 +776,7 @@ namespace AV_USB_RS
                 {
                     bFixed422 = false;
                 }
-                if (result[INDEX_DATA_ANS_INOUT_FORMAT_INFO + (int)POS_IN_OUT_FORMAT_FIXED_LEVELA] == 1)
+                if (result[INDEX_DATA_ANS_INOUT_FORMAT_INFO + POS_IN_OUT_FORMAT_FIXED_LEVELA] == 1)
                 {
                     bFixedLevelA = true;
                 }
@@ -784,7 +784,7 @@ namespace AV_USB_RS
                 {
                     bFixedLevelA = false;
                 }
-                if (result[INDEX_DATA_ANS_INOUT_FORMAT_INFO + (int)POS_IN_OUT_FORMAT_HDMI_OUT_DVI_MODE] == 1)
+                if (result[INDEX_DATA_ANS_INOUT_FORMAT_INFO + POS_IN_OUT_FORMAT_HDMI_OUT_DVI_MODE] == 1)
                 {
                     bHdmiOutDviMode = true;
                 }
@@ -799,13 +799,13 @@ namespace AV_USB_RS
         private bool GetOpeParam()
         {
             byte[][] data = new byte[2][] { new byte[SIZE_DATA_SETTING_DATA], new byte[SIZE_DATA_SETTING_DATA] };
-            byte[] command = { (byte)'M', (byte)'V', CMD_CODE_GET_PARAM, 0x00, 0x01, 0x00 };
+            byte[] command = { MACHINE_CODE_1, MACHINE_CODE_2, CMD_CODE_GET_PARAM, 0x00, SIZE_CMD_DATA_GET_PARAM, 0x00 };
             byte[] result;
 
             for (int setting = 0; setting < 2; setting++)
             {
-                command[(int)INDEX_SEQ_NO] = ++m_nSeqNo;
-                command[(int)INDEX_DATA_START] = (byte)setting;
+                command[INDEX_SEQ_NO] = ++m_nSeqNo;
+                command[INDEX_DATA_START] = (byte)setting;
                 if (!SendCmdAndReadAns(command, command.Length, out result))
                 {
                     CloseUSB();
@@ -838,17 +838,15 @@ namespace AV_USB_RS
             bySettingBuff[31] = bySum;
 
             command = new byte[SIZE_CMD_UPDATE_SETTING];
-            command[0] = (byte)'M';
-            command[1] = (byte)'V';
-            // This position carries SIZE_DATA_SETTING_DATA, where the read commands carry a
-            // command code.
-            command[2] = SIZE_DATA_SETTING_DATA;
+            command[INDEX_CODE_1] = MACHINE_CODE_1;
+            command[INDEX_CODE_2] = MACHINE_CODE_2;
+            command[INDEX_CMD] = CMD_CODE_UPDATE_SETTING;
             command[INDEX_SEQ_NO] = ++m_nSeqNo;
             command[INDEX_DATA_SIZE] = SIZE_CMD_DATA_UPDATE_SETTING;
             // The first data byte selects the region, 0 or 1, and the full settings block,
             // checksum included, follows it.
-            command[INDEX_DATA_START] = kind; // 1byte目
-            Array.Copy(bySettingBuff, 0, command, INDEX_DATA_START + 1, SIZE_DATA_SETTING_DATA);
+            command[INDEX_DATA_SEL_SETTING] = kind; // 1byte目
+            Array.Copy(bySettingBuff, 0, command, INDEX_DATA_SETTING, SIZE_DATA_SETTING_DATA);
             if (!SendCmdAndReadAns(command, command.Length, out result))
             {
                 CloseUSB();

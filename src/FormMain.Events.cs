@@ -159,7 +159,7 @@ namespace AV_USB_RS
         private byte[][] bySettingBuffRead = new byte[2][];
         private byte[][] bySettingBuffWrite = new byte[2][];
         private byte[][] bySettingBuffCsv = new byte[2][];
-        private byte[] bySwichInfo = new byte[3];
+        private byte[] bySwichInfo = new byte[SIZE_DATA_SWITCH_INFO];
         private byte[][] bySettingBuffDisp = new byte[2][];
         private bool[][] bSettingDispEnable = new bool[2][];
         private string importFilePath = "";
@@ -584,17 +584,17 @@ namespace AV_USB_RS
 
         public bool UpdateFW()
         {
-            // Frame layout: 'M', 'V', a command character, a sequence number and a payload length.
-            // The sequence number goes through a byte cast, so it wraps from 255 to 0.
-            byte[] send = new byte[] { (byte)'M', (byte)'V', (byte)'0', (byte)(++m_nSeqNo), 0 };
-            byte[] recieve;
-            if (SendCmdAndReadAns(send, send.Length, out recieve) == false)
+            // Frame layout: the two machine codes, the command code, a sequence number and a
+            // payload length. The sequence number is a byte, so it wraps from 255 to 0.
+            byte[] send = new byte[] { MACHINE_CODE_1, MACHINE_CODE_2, CMD_CODE_UPDATE_FW, ++m_nSeqNo, SIZE_CMD_DATA_UPDATE_FW };
+            byte[] receive;
+            if (SendCmdAndReadAns(send, send.Length, out receive) == false)
             {
                 return false;
             }
 
-            // Byte 5 of the reply is the status. Any nonzero value is treated as failure.
-            if (recieve[5] != 0) // failed response
+            // The result byte of the reply is the status. Anything but OK is treated as failure.
+            if (receive[INDEX_DATA_ANS_RESULT] != RESULT_CODE_OK) // failed response
             {
                 return false;
             }
@@ -610,15 +610,14 @@ namespace AV_USB_RS
             // Lets the UI process pending messages before this blocking exchange starts.
             Application.DoEvents();
 
-            byte[] send = new byte[] { (byte)'M', (byte)'V', (byte)'1', (byte)(++m_nSeqNo), 0 };
+            byte[] send = new byte[] { MACHINE_CODE_1, MACHINE_CODE_2, CMD_CODE_UPDATE_FPGA, ++m_nSeqNo, SIZE_CMD_DATA_UPDATE_FPGA };
             byte[] receive;
             if (SendCmdAndReadAns(send, send.Length, out receive) == false)
             {
                 return false;
             }
 
-            byte val = receive[5];
-            return CMD_RESULT[val];
+            return CMD_RESULT[receive[INDEX_DATA_ANS_RESULT]];
         }
 
         public bool SendFPGAData(string filePath)
@@ -633,14 +632,14 @@ namespace AV_USB_RS
                 // Each fragment carries at most 59 data bytes after a 5-byte header, so one frame
                 // is never longer than 64 bytes. A 150-byte file goes out as fragments of 59, 59
                 // and 32 bytes.
-                int size = (length >= 59) ? 59 : length;
-                byte[] cmdFragment = new byte[5 + size];
-                cmdFragment[0] = (byte)'M';
-                cmdFragment[1] = (byte)'V';
-                cmdFragment[2] = (byte)'2';
-                cmdFragment[3] = (byte)(++m_nSeqNo);
-                cmdFragment[4] = (byte)size;
-                Array.Copy(data, start, cmdFragment, 5, size);
+                int size = (length >= SIZE_DATA_FPGA_SEND_MAX_LEN) ? SIZE_DATA_FPGA_SEND_MAX_LEN : length;
+                byte[] cmdFragment = new byte[SIZE_CMD_HEADER + size];
+                cmdFragment[INDEX_CODE_1] = MACHINE_CODE_1;
+                cmdFragment[INDEX_CODE_2] = MACHINE_CODE_2;
+                cmdFragment[INDEX_CMD] = CMD_CODE_SEND_FPGA_DATA;
+                cmdFragment[INDEX_SEQ_NO] = ++m_nSeqNo;
+                cmdFragment[INDEX_DATA_SIZE] = (byte)size;
+                Array.Copy(data, start, cmdFragment, INDEX_DATA_FPGA_DATA, size);
 
                 byte[] receive;
                 if (SendCmdAndReadAns(cmdFragment, cmdFragment.Length, out receive) == false)
@@ -648,7 +647,7 @@ namespace AV_USB_RS
                     return false;
                 }
 
-                if (receive[5] != 0) // failed response
+                if (receive[INDEX_DATA_ANS_RESULT] != RESULT_CODE_OK) // failed response
                 {
                     return false;
                 }
@@ -678,29 +677,27 @@ namespace AV_USB_RS
             }
             // Same frame layout as the other commands. The payload length is 1 and the single
             // payload byte is the checksum.
-            byte[] send = new byte[] { (byte)'M', (byte)'V', (byte)'3', (byte)(++m_nSeqNo), 1, total };
+            byte[] send = new byte[] { MACHINE_CODE_1, MACHINE_CODE_2, CMD_CODE_SEND_FPGA_DATA_COMPLETE, ++m_nSeqNo, SIZE_CMD_DATA_SEND_FPGA_DATA_COMPLETE, total };
             byte[] receive;
             if (SendCmdAndReadAns(send, send.Length, out receive) == false)
             {
                 return false;
             }
 
-            byte result = receive[5];
-            return CMD_RESULT[result];
+            return CMD_RESULT[receive[INDEX_DATA_ANS_RESULT]];
         }
 
         public bool FactorySetting()
         {
             // The length field is 2, matching the two payload bytes 0x55 and 0xAA that follow it.
-            byte[] send = new byte[] { (byte)'M', (byte)'V', (byte)'B', (byte)(++m_nSeqNo), 2, 0x55, 0xAA };
+            byte[] send = new byte[] { MACHINE_CODE_1, MACHINE_CODE_2, CMD_CODE_FACTORY_SETTING, ++m_nSeqNo, SIZE_CMD_DATA_FACTORY_SETTING, 0x55, 0xAA };
             byte[] receive;
             if (SendCmdAndReadAns(send, send.Length, out receive) == false)
             {
                 return false;
             }
 
-            byte val = receive[5];
-            return CMD_RESULT[val];
+            return CMD_RESULT[receive[INDEX_DATA_ANS_RESULT]];
         }
     }
 }

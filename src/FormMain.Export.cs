@@ -395,7 +395,7 @@ namespace AV_USB_RS
 
 			int i;
             // Resets a fixed eight slots, so both device arrays must hold at least eight entries.
-            for (i = 0; i < 8; i++)
+            for (i = 0; i < NUM_TARGET_CONNECTION_MAX; i++)
             {
                 m_hidDeviceList[i] = "";
                 m_hidDevicePaths[i] = "";

@@ -30,7 +30,7 @@ namespace AV_USB_RS
             {
                 // A fresh 64-byte buffer is allocated before anything else, so the out parameter
                 // is assigned even on the early return after a failed write.
-                byAnsData = new byte[64];
+                byAnsData = new byte[SIZE_READ_WIRTE_DATA];
 
                 //コマンド送信
                 if (!m_hid.Write(byCmd, iLen))
@@ -58,20 +58,20 @@ namespace AV_USB_RS
 
                     //ヘッダのデータから何を返すのか確認
                     //ヘッダのデータが"MV"以外の場合、受け取りにエラー
-                    if ((byAnsData[0] != 0x4D) || (byAnsData[1] != 0x56))
+                    if ((byAnsData[INDEX_CODE_1] != MACHINE_CODE_1) || (byAnsData[INDEX_CODE_2] != MACHINE_CODE_2))
                     {
                         // A reply with a wrong header ends the wait at once instead of reading on,
                         // so one corrupt report fails the whole command.
-                        log.Write(string.Format(Properties.Resources.MSG_ERR_RES_CODE, byAnsData[0].ToString("X2"), byAnsData[1].ToString("X2")));
+                        log.Write(string.Format(Properties.Resources.MSG_ERR_RES_CODE, byAnsData[INDEX_CODE_1].ToString("X2"), byAnsData[INDEX_CODE_2].ToString("X2")));
                         break;
                     }
 
                     // Byte 3 is compared between command and reply to pair a reply with its
                     // request. Status checks apply only once this matches.
-                    if (byCmd[3] == byAnsData[3])
+                    if (byCmd[INDEX_SEQ_NO] == byAnsData[INDEX_SEQ_NO])
                     {
                         //ステータスがNG(0xF0)の場合
-                        if (byAnsData[2] == 0xF0)
+                        if (byAnsData[INDEX_CMD] == ANS_CODE_NAK)
                         {
                             // Status 0xF0 is a refusal from the unit. It ends the wait without
                             // retrying.
@@ -85,24 +85,24 @@ namespace AV_USB_RS
                         // 0x90 and 0x42 gives 0xC2. For any code not listed, ACK stays 0, so
                         // success then needs a status byte of 0. New command codes must be added
                         // here.
-                        switch (byCmd[2])
+                        switch (byCmd[INDEX_CMD])
                         {
-                            case 0x10: ACK = 0x90; break;
-                            case 0x11: ACK = 0x91; break;
-                            case 0x12: ACK = 0x92; break;
-                            case 0x13: ACK = 0x93; break;
-                            case 0x15: ACK = 0x95; break;
-                            case 0x16: ACK = 0x96; break;
-                            case 0x17: ACK = 0x97; break;
-                            case 0x20: ACK = 0xA0; break;
-                            case 0x30: ACK = 0xB0; break;
-                            case 0x31: ACK = 0xB1; break;
-                            case 0x32: ACK = 0xB2; break;
-                            case 0x33: ACK = 0xB3; break;
-                            case 0x42: ACK = 0xC2; break;
+                            case CMD_CODE_GET_SETTING: ACK = ANS_CODE_GET_SETTING; break;
+                            case CMD_CODE_GET_SERIAL_NUMBER: ACK = ANS_CODE_GET_SERIAL_NUMBER; break;
+                            case CMD_CODE_GET_OPERATING_MODE: ACK = ANS_CODE_GET_OPERATING_MODE; break;
+                            case CMD_CODE_GET_SWITCH_INFO: ACK = ANS_CODE_GET_SWITCH_INFO; break;
+                            case CMD_CODE_GET_VERSION: ACK = ANS_CODE_GET_VERSION; break;
+                            case CMD_CODE_GET_INOUT_FORMAT_INFO: ACK = ANS_CODE_GET_INOUT_FORMAT_INFO; break;
+                            case CMD_CODE_GET_PARAM: ACK = ANS_CODE_GET_PARAM; break;
+                            case CMD_CODE_UPDATE_SETTING: ACK = ANS_CODE_UPDATE_SETTING; break;
+                            case CMD_CODE_UPDATE_FW: ACK = ANS_CODE_UPDATE_FW; break;
+                            case CMD_CODE_UPDATE_FPGA: ACK = ANS_CODE_UPDATE_FPGA; break;
+                            case CMD_CODE_SEND_FPGA_DATA: ACK = ANS_CODE_SEND_FPGA_DATA; break;
+                            case CMD_CODE_SEND_FPGA_DATA_COMPLETE: ACK = ANS_CODE_SEND_FPGA_DATA_COMPLETE; break;
+                            case CMD_CODE_FACTORY_SETTING: ACK = ANS_CODE_FACTORY_SETTING; break;
                         }
                         //ステータスの確認結果がOKならTrueを返す
-                        if (byAnsData[2] == ACK)
+                        if (byAnsData[INDEX_CMD] == ACK)
                         {
                             // bFlg ends the loop and bRet carries the result out of the lock.
                             bFlg = true;
@@ -952,7 +952,7 @@ namespace AV_USB_RS
             string[] nowUSBPath = new string[32];
             string[] preDevice = new string[32];
             string[] preDevicePath = new string[32];
-            string[] remDevice = new string[8];
+            string[] remDevice = new string[NUM_TARGET_CONNECTION_MAX];
             //前回のUSBリスト
             string preSelectDevice = "";
             preSelectDevice = listSelect.Text;
@@ -1034,7 +1034,7 @@ namespace AV_USB_RS
 
             // When no change was detected, iMatchCount and iNowUSBCount are both 0, so nothing is
             // rebuilt below.
-            if (i_preDeviceCnt < 8)
+            if (i_preDeviceCnt < NUM_TARGET_CONNECTION_MAX)
             {
                 for (nowCnt = 0; nowCnt < iNowUSBCount; nowCnt++)
                 {
@@ -1053,7 +1053,7 @@ namespace AV_USB_RS
                         preDevice[i_preDeviceCnt] = nowUSB[nowCnt];
                         preDevicePath[i_preDeviceCnt] = nowUSBPath[nowCnt];
                         i_preDeviceCnt++;
-                        if (i_preDeviceCnt >= 8)
+                        if (i_preDeviceCnt >= NUM_TARGET_CONNECTION_MAX)
                         {
                             break;
                         }
@@ -1065,7 +1065,7 @@ namespace AV_USB_RS
             {
                 //closeを先に呼び出しとめておかないと、closeを呼び出す場所の選択不良でUSB切断手続きが無い状態でClose()が発生しエラー発生
                 CloseUSB();
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < NUM_TARGET_CONNECTION_MAX; i++)
                 {
                     m_hidDeviceList[i] = "";
                     m_hidDevicePaths[i] = "";
@@ -1084,7 +1084,7 @@ namespace AV_USB_RS
                 if (i_preDeviceCnt > 0)
                 {
                     m_iTargetDeviceNum = i_preDeviceCnt;
-                    for (int i = 0; i < 8; i++)
+                    for (int i = 0; i < NUM_TARGET_CONNECTION_MAX; i++)
                     {
                         m_hidDeviceList[i] = "";
                         m_hidDevicePaths[i] = "";
@@ -1108,11 +1108,11 @@ namespace AV_USB_RS
                 // reordering.
                 if (m_iSelectDeviceNum != -1)
                 {
-                    for (int i = 0; i < 8; i++)
+                    for (int i = 0; i < NUM_TARGET_CONNECTION_MAX; i++)
                     {
                         if (m_hidDeviceList[i] != "" && m_hidDeviceList[i] == preSelectDevice)
                         {
-                            for (int j = 0; j < 8; j++)
+                            for (int j = 0; j < NUM_TARGET_CONNECTION_MAX; j++)
                             {
                                 // This indexes up to 8 items without checking Items.Count. Because
                                 // the matching text was just added to the list, the break is
