@@ -170,7 +170,7 @@ namespace AV_USB_RS
         /// <summary>
         /// Starting values used until device or file data replaces them.
         /// </summary>
-        int m_AudioDelayVal = 255;
+        int m_AudioDelayVal = AUDIO_DELAY_AUTO;
         bool bFixed422 = true;
         bool bFixedLevelA = true;
 

@@ -46,7 +46,7 @@ namespace AV_USB_RS
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeyFileVersion);
             // The format version is written with one decimal place, as "1.0".
-            list.Add(1.0.ToString("F1"));
+            list.Add(FILEVER_CSV.ToString("F1"));
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
@@ -175,7 +175,7 @@ namespace AV_USB_RS
             list.Add(Properties.Resources.CsvFileKeyAudioDelay);
             // A held delay value other than 255 takes priority over the device byte. At 255 the
             // byte read from page 1 is written as it is, which may itself be 0xFF.
-            if (255 != m_AudioDelayVal)
+            if (AUDIO_DELAY_AUTO != m_AudioDelayVal)
             {
                 list.Add(m_AudioDelayVal.ToString());
             }
@@ -190,7 +190,7 @@ namespace AV_USB_RS
             list.Add(Properties.Resources.CsvFileKeyAudioDelayAuto);
             // The auto flag comes only from the device byte, never from m_AudioDelayVal. It is "1"
             // exactly when page 1 offset 0x08 is 0xFF.
-            if (0xFF == byParamBuff[1][0x08])
+            if (AUDIO_DELAY_AUTO == byParamBuff[1][0x08])
             {
                 list.Add("1");
             }

@@ -285,7 +285,7 @@ namespace AV_USB_RS
             // fails the != 1 check and rejects the file. The version is compared against exactly
             // 1.0.
             double.TryParse(util.RecordList[(int)ParamCsvFileKind.FileVersion][1], out doubleVal);
-            if(doubleVal!=1)
+            if(doubleVal!=FILEVER_CSV)
             {
                 log.Write((FormMain.ParamCsvFileKind.FileVersion).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_DIFFERENT);
                 return false;
@@ -311,7 +311,7 @@ namespace AV_USB_RS
             // is inside every 0-based range, a malformed field loads silently as 0 instead of
             // being rejected.
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioType][1], out numVal);
-            if ((numVal<0)||(0x01<numVal))
+            if((numVal<AUDIO_TYPE_MIN)||(AUDIO_TYPE_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.AudioType).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
@@ -319,7 +319,7 @@ namespace AV_USB_RS
             byParamBuff[0][0]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioEmbedder][1], out numVal);
-            if((numVal<0)||(0x01<numVal))
+            if((numVal<AUDIO_EMBEDDER_MIN)||(AUDIO_EMBEDDER_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.AudioEmbedder).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
@@ -327,7 +327,7 @@ namespace AV_USB_RS
             byParamBuff[0][1]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.SdiEmbedGroup][1], out numVal);
-            if((numVal<0)||(0x01<numVal))
+            if((numVal<SDI_EMBED_GROUP_MIN)||(SDI_EMBED_GROUP_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.SdiEmbedGroup).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
@@ -335,7 +335,7 @@ namespace AV_USB_RS
             byParamBuff[0][2]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.EmbedChannel][1], out numVal);
-            if((numVal<0)||(0x03<numVal))
+            if((numVal<EMBED_CHANNEL_MIN)||(EMBED_CHANNEL_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.EmbedChannel).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
@@ -343,7 +343,7 @@ namespace AV_USB_RS
             byParamBuff[0][3]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioDeEmbedPoint][1], out numVal);
-            if((numVal<0)||(0x01<numVal))
+            if((numVal<AUDIO_DEEMBED_POINT_MIN)||(AUDIO_DEEMBED_POINT_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.AudioDeEmbedPoint).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
@@ -351,7 +351,7 @@ namespace AV_USB_RS
             byParamBuff[0][4]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.SdiDeEmbedGroup][1], out numVal);
-            if((numVal<0)||(0x01<numVal))
+            if((numVal<SDI_DEEMBED_GROUP_MIN)||(SDI_DEEMBED_GROUP_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.SdiDeEmbedGroup).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
@@ -359,7 +359,7 @@ namespace AV_USB_RS
             byParamBuff[0][5]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.DeEmbedChannel][1], out numVal);
-            if((numVal<0)||(0x03<numVal))
+            if((numVal<DEEMBED_CHANNEL_MIN)||(DEEMBED_CHANNEL_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.DeEmbedChannel).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
@@ -367,7 +367,7 @@ namespace AV_USB_RS
             byParamBuff[0][6]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.ThruOut][1], out numVal);
-            if((numVal<0)||(0x01<numVal))
+            if((numVal<THRU_OUT_MIN)||(THRU_OUT_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.ThruOut).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
@@ -375,7 +375,7 @@ namespace AV_USB_RS
             byParamBuff[0][8]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.Sdi3gOutType][1], out numVal);
-            if((numVal<0)||(0x01<numVal))
+            if((numVal<SDI_3G_OUT_TYPE_MIN)||(SDI_3G_OUT_TYPE_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.Sdi3gOutType).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
@@ -383,7 +383,7 @@ namespace AV_USB_RS
             byParamBuff[0][9]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.SdiOutColor][1], out numVal);
-            if((numVal<0)||(0x02<numVal))
+            if((numVal<SDI_OUT_COLOR_MIN)||(SDI_OUT_COLOR_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.SdiOutColor).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
@@ -391,7 +391,7 @@ namespace AV_USB_RS
             byParamBuff[0][16]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.HdmiOutType][1], out numVal);
-            if((numVal<0)||(0x02<numVal))
+            if((numVal<HDMI_OUT_TYPE_MIN)||(HDMI_OUT_TYPE_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.HdmiOutType).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
@@ -399,7 +399,7 @@ namespace AV_USB_RS
             byParamBuff[0][17]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.HdmiOutColor][1], out numVal);
-            if((numVal<0)||(0x03<numVal))
+            if((numVal<HDMI_OUT_COLOR_MIN)||(HDMI_OUT_COLOR_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.HdmiOutColor).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
@@ -407,7 +407,7 @@ namespace AV_USB_RS
             byParamBuff[0][18]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.HdmiOutAudioCh][1], out numVal);
-            if((numVal<0)||(0x02<numVal))
+            if((numVal<HDMI_AUDIO_CH_MIN)||(HDMI_AUDIO_CH_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.HdmiOutAudioCh).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
@@ -415,7 +415,7 @@ namespace AV_USB_RS
             byParamBuff[0][19]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioDelayAuto][1], out numVal);
-            if((numVal<0)||(0x01<numVal))
+            if((numVal<AUDIO_DELAY_AUTO_MIN)||(AUDIO_DELAY_AUTO_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.AudioDelayAuto).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
@@ -426,7 +426,7 @@ namespace AV_USB_RS
             if (numVal==0x01)
             {
                 int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioDelay][1], out numVal);
-                if((numVal<0)||(AUDIO_DELAY_MAX<numVal))
+                if((numVal<AUDIO_DELAY_MIN)||(AUDIO_DELAY_MAX<numVal))
                 {
                     log.Write((FormMain.ParamCsvFileKind.AudioDelay).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                     return false;
@@ -434,10 +434,10 @@ namespace AV_USB_RS
                 m_AudioDelayVal=numVal;
                 // 0xFF marks auto, so it must stay outside 0..AUDIO_DELAY_MAX. Otherwise auto
                 // could not be told apart from a real delay.
-                byParamBuff[1][8]=(byte)0xFFu;
+                byParamBuff[1][8]=AUDIO_DELAY_AUTO;
             } else {
                 int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioDelay][1], out numVal);
-                if((numVal<0)||(AUDIO_DELAY_MAX<numVal))
+                if((numVal<AUDIO_DELAY_MIN)||(AUDIO_DELAY_MAX<numVal))
                 {
                     log.Write((FormMain.ParamCsvFileKind.AudioDelay).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                     return false;
@@ -449,7 +449,7 @@ namespace AV_USB_RS
             }
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioInAnalogTermination][1], out numVal);
-            if((numVal<0)||(0x01<numVal))
+            if((numVal<AUDIO_IN_TERMINATION_MIN)||(AUDIO_IN_TERMINATION_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.AudioInAnalogTermination).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
@@ -485,7 +485,7 @@ namespace AV_USB_RS
             byParamBuff[1][11]=(byte)(numVal-AUDIO_OUT_ANALOG_LEVEL_MIN);
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioSrc][1], out numVal);
-            if((numVal<0)||(0x01<numVal))
+            if((numVal<AUDIO_SRC_MIN)||(AUDIO_SRC_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.AudioSrc).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
@@ -493,7 +493,7 @@ namespace AV_USB_RS
             byParamBuff[0][20]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.LOSOutType][1], out numVal);
-            if((numVal<0)||(0x01<numVal))
+            if((numVal<LOS_MIN)||(LOS_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.LOSOutType).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
@@ -501,7 +501,7 @@ namespace AV_USB_RS
             byParamBuff[0][24]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.LOSThreshold][1], out numVal);
-            if((numVal<0)||(0x0A<numVal))
+            if((numVal<LOS_THRESH_MIN)||(LOS_THRESH_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.LOSThreshold).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
@@ -509,7 +509,7 @@ namespace AV_USB_RS
             byParamBuff[0][25]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.MuteClearDelay][1], out numVal);
-            if((numVal<0)||(0x0A<numVal))
+            if((numVal<MUTE_CLEAR_DELAY_MIN)||(MUTE_CLEAR_DELAY_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.MuteClearDelay).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
@@ -517,7 +517,7 @@ namespace AV_USB_RS
             byParamBuff[0][26]=(byte)numVal;
 
             double.TryParse(util.RecordList[(int)ParamCsvFileKind.DcInWarningThreshold][1], out doubleVal);
-            if((doubleVal<7.5)||(DC_IN_WARNING_THRESHOLD_MAX<doubleVal))
+            if((doubleVal<DC_IN_WARNING_THRESHOLD_MIN)||(DC_IN_WARNING_THRESHOLD_MAX<doubleVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.DcInWarningThreshold).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
@@ -525,20 +525,20 @@ namespace AV_USB_RS
             // Volts are stored as tenths above 7.5 V, so 12.0 V gives round(4.5 * 10) = 45.
             // Math.Round absorbs floating-point error such as 44.999. Values between tenths are
             // rounded, not rejected.
-            byParamBuff[0][27]=(byte)Math.Round((doubleVal-7.5)*10.0);
+            byParamBuff[0][27]=(byte)Math.Round((doubleVal-DC_IN_WARNING_THRESHOLD_MIN)*DC_IN_WARNING_THRESHOLD_MAG);
 
             double.TryParse(util.RecordList[(int)ParamCsvFileKind.DcInShutdownThreshold][1], out doubleVal);
-            if((doubleVal<7.5)||(DC_IN_SHUTDOWN_THRESHOLD_MAX<doubleVal))
+            if((doubleVal<DC_IN_SHUTDOWN_THRESHOLD_MIN)||(DC_IN_SHUTDOWN_THRESHOLD_MAX<doubleVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.DcInShutdownThreshold).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
             }
             // Same encoding as the warning threshold, tenths of a volt above 7.5. There is no
             // check here that the shutdown threshold sits below the warning threshold.
-            byParamBuff[0][28]=(byte)Math.Round((doubleVal-7.5)*10.0);
+            byParamBuff[0][28]=(byte)Math.Round((doubleVal-DC_IN_SHUTDOWN_THRESHOLD_MIN)*DC_IN_SHUTDOWN_THRESHOLD_MAG);
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.AutoPowerOffEnable][1], out numVal);
-            if((numVal<0)||(0x01<numVal))
+            if((numVal<AUTO_POWER_OFF_ENABLE_MIN)||(AUTO_POWER_OFF_ENABLE_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.AutoPowerOffEnable).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
@@ -546,7 +546,7 @@ namespace AV_USB_RS
             byParamBuff[0][29]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.SyncMode][1],out numVal);
-            if((numVal<0)||(1<numVal))
+            if((numVal<SYNC_MODE_MIN)||(SYNC_MODE_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.SyncMode).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
@@ -554,7 +554,7 @@ namespace AV_USB_RS
             byParamBuff[0][22]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.SyncFormat][1],out numVal);
-            if((numVal<0)||(SYNC_FORMAT_MAX<numVal))
+            if((numVal<SYNC_FORMAT_MIN)||(SYNC_FORMAT_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.SyncFormat).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;

@@ -231,7 +231,7 @@ namespace AV_USB_RS
                     radDeEmbedChannel78.Checked = true;
                 }
                 //オーディオディレイ - 前回値
-                if (byReadBuff[1][8] == 0xFF)
+                if (byReadBuff[1][8] == AUDIO_DELAY_AUTO)
                 {
                     chkAudioDelay.Checked = true;
                     numAudioDelay.Enabled = false;
@@ -246,7 +246,7 @@ namespace AV_USB_RS
                     // If a value was saved when automatic mode was last shown, it is restored in
                     // place of the device byte. The saved value is then reset to the 0xFF sentinel
                     // so it is used only once.
-                    if (m_AudioDelayVal != 0xFF)
+                    if (m_AudioDelayVal != AUDIO_DELAY_AUTO)
                     {
                         numAudioDelay.Text = m_AudioDelayVal.ToString();
                     }
@@ -254,7 +254,7 @@ namespace AV_USB_RS
                     {
                         numAudioDelay.Text = byReadBuff[1][8].ToString();
                     }
-                    m_AudioDelayVal = 0xFF;
+                    m_AudioDelayVal = AUDIO_DELAY_AUTO;
                     numAudioDelay.Enabled = true;
                 }
                 //オーディオ入力終端
@@ -290,9 +290,9 @@ namespace AV_USB_RS
                 //ビデオロス音消し遅延期間
                 numMuteClearDelay.Text = byReadBuff[0][26].ToString();
                 //DCレギュレータ　入力 警告閾値
-                numDcInWarningThreshold.Text = (7.5 + (byReadBuff[0][27] * 0.1)).ToString("F1");
+                numDcInWarningThreshold.Text = (DC_IN_WARNING_THRESHOLD_MIN + (byReadBuff[0][27] * DC_IN_WARNING_THRESHOLD_STEP)).ToString("F1");
                 //DCレギュレータ　入力 シャットダウン閾値
-                numDcInShutdowmThreshold.Text = (7.5 + (byReadBuff[0][28] * 0.1)).ToString("F1");
+                numDcInShutdowmThreshold.Text = (DC_IN_SHUTDOWN_THRESHOLD_MIN + (byReadBuff[0][28] * DC_IN_SHUTDOWN_THRESHOLD_STEP)).ToString("F1");
                 //DCレギュレータ　入力自動パワーオフ
                 if (byReadBuff[0][29] == 0x00)
                 {
@@ -553,7 +553,7 @@ namespace AV_USB_RS
                     // cannot be parsed becomes 0.
                     if (chkAudioDelay.Checked)
                     {
-                        shortVal = 255;
+                        shortVal = AUDIO_DELAY_AUTO;
                     }
                     else
                     {
@@ -650,7 +650,7 @@ namespace AV_USB_RS
                     {
                         if (!double.TryParse(numDcInWarningThreshold.Text, out dVal))
                         {
-                            dVal = 7.5;
+                            dVal = DC_IN_WARNING_THRESHOLD_MIN;
                         }
                         // This inverts the SetParam formula: 10.5 V gives 105 − 75 = 30. It uses
                         // the same truncating cast, so 10.5×10 slightly under 105 yields 29.
@@ -661,7 +661,7 @@ namespace AV_USB_RS
                     {
                         if (!double.TryParse(numDcInShutdowmThreshold.Text, out dVal))
                         {
-                            dVal = 7.5;
+                            dVal = DC_IN_SHUTDOWN_THRESHOLD_MIN;
                         }
                         byWriteBuff[0][28] = (byte)((dVal * 10) - 75);
                     }
