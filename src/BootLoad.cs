@@ -91,7 +91,7 @@ namespace AV_USB_RS
                 result = Bootload_Utils.CyBtldr_Program(strFile, ref comm_data, progressUpdateDelegate);
                 if( 0 == result )
                 {
-                    return (Int32)(ERR_SUCCESS);
+                    return ERR_SUCCESS;
                 }
                 else
                 {
@@ -180,15 +180,13 @@ namespace AV_USB_RS
         /// </summary>
         public Int32 CloseConnection()
         {
-            Int32 result = ERR_SUCCESS;
             BootloaderHIDDevice = null;
-            return result;
+            return ERR_SUCCESS;
         }
 
         public Int32 ReadData(IntPtr buffer, Int32 size)
         {
             Int32 result;
-            Byte[] bID = new Byte[size];
 
             if (GetHidDevice())
             {
@@ -197,7 +195,7 @@ namespace AV_USB_RS
                 // Byte 0 of the input report is the report ID, so the copy starts at index 1 and
                 // the library sees only the payload. The buffer is copied even when ReadInput
                 // fails; the return code carries the failure.
-                bID = BootloaderHIDDevice.Inputs.DataBuf;
+                Byte[] bID = BootloaderHIDDevice.Inputs.DataBuf;
                 Marshal.Copy(bID, 1, buffer, Math.Min(size, bID.Length));
 
                 if (bRead)

@@ -65,7 +65,7 @@ namespace AV_USB_RS
 			try
 			{
 				double tmpD;
-				if (double.TryParse(Text.ToString(), out tmpD))
+				if (double.TryParse(Text, out tmpD))
 				{
 					// Text outside Minimum..Maximum makes the Value setter throw; the catch below
 					// then restores preValue.
@@ -115,7 +115,7 @@ namespace AV_USB_RS
 			try
 			{
 				double tmpD;
-				if (double.TryParse(Text.ToString(), out tmpD))
+				if (double.TryParse(Text, out tmpD))
 				{
 					if ((decimal)tmpD > Maximum)
 					{
@@ -129,8 +129,6 @@ namespace AV_USB_RS
 					}
 					else
 					{
-						double tmpI;
-						double.TryParse(Increment.ToString(), out tmpI);
 						// Values on the grid Minimum + k*Increment are kept. Others round down to
 						// the step below, for example Minimum 0, Increment 0.5, typed 1.3 gives
 						// 1.0. Only the first 100 steps are searched; beyond that Value is left
@@ -195,7 +193,7 @@ namespace AV_USB_RS
 			{
 				double tmpD;
 				// Text that does not parse sets Value to 0.
-				double.TryParse(value.ToString(), out tmpD);
+				double.TryParse(value, out tmpD);
 				Value = (decimal)tmpD;
 
 				if (2 == DecimalPlaces)

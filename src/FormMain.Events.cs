@@ -506,7 +506,7 @@ namespace AV_USB_RS
                 // being set. Only the newly checked, enabled button counts.
                 if (rbox.Enabled && rbox.Checked)
                 {
-                    log.Write(rbox.Name.ToString(), null);
+                    log.Write(rbox.Name, null);
                     // Device selection stays locked until the pending change has been applied.
                     listSelect.Enabled = false;
                     // Stopping and then restarting the timer means a quick series of edits results
@@ -525,7 +525,7 @@ namespace AV_USB_RS
                 ComboBox cbox = ((ComboBox)sender);
                 if (cbox.Enabled)
                 {
-                    log.Write(cbox.Name.ToString() + " : " + cbox.SelectedIndex.ToString(), null);
+                    log.Write(cbox.Name + " : " + cbox.SelectedIndex.ToString(), null);
                     listSelect.Enabled = false;
                     timerParamCheck.Stop();
                     paramStat = ParamStatus.Change;
@@ -541,7 +541,7 @@ namespace AV_USB_RS
                 CheckBox chkbox = ((CheckBox)sender);
                 if (chkbox.Enabled)
                 {
-                    log.Write(chkbox.Name.ToString() + " : " + chkbox.Checked.ToString(), null);
+                    log.Write(chkbox.Name + " : " + chkbox.Checked.ToString(), null);
                     listSelect.Enabled = false;
                     timerParamCheck.Stop();
                     paramStat = ParamStatus.Change;
@@ -557,7 +557,7 @@ namespace AV_USB_RS
                 NumericUpDown numUD = ((NumericUpDown)sender);
                 if (numUD.Enabled)
                 {
-                    log.Write(numUD.Name.ToString() + " : " + numUD.Value.ToString(), null);
+                    log.Write(numUD.Name + " : " + numUD.Value.ToString(), null);
                     listSelect.Enabled = false;
                     timerParamCheck.Stop();
                     paramStat = ParamStatus.Change;
@@ -573,7 +573,7 @@ namespace AV_USB_RS
                 NumericUpDown numUD = ((NumericUpDown)sender);
                 if (numUD.Enabled)
                 {
-                    log.Write(numUD.Name.ToString() + " : " + numUD.Value.ToString(), null);
+                    log.Write(numUD.Name + " : " + numUD.Value.ToString(), null);
                     listSelect.Enabled = false;
                     timerParamCheck.Stop();
                     paramStat = ParamStatus.Change;

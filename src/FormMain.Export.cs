@@ -26,9 +26,6 @@ namespace AV_USB_RS
 		/// <returns>[true] 正常終了</returns>
 		private bool WriteParamFile(string filePath, byte[][] byParamBuff, string strMode)
         {
-			// Assigned only when the current mode label matches an entry of OPERATING_MODES. It is
-			// reused at the end for the HDCP value.
-			int index;
             CsvFileUtil csvFileUtil = new CsvFileUtil();
 
             // ##################
@@ -57,8 +54,7 @@ namespace AV_USB_RS
             {
                 if (OPERATING_MODES[i] == lblSelectMode.Text)
                 {
-                    index = i;
-                    list.Add(index.ToString());
+                    list.Add(i.ToString());
                     break;
                 }
             }
@@ -365,8 +361,7 @@ namespace AV_USB_RS
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeyHdcpMode);
             // The HDCP mode is always written as 0, whatever the buffers hold.
-            index = 0;
-            list.Add(index.ToString());
+            list.Add("0");
             csvFileUtil.RecordList.Add(list);
 
             // Nothing reaches the file until this call. The method returns true whenever this call

@@ -266,7 +266,7 @@ namespace AV_USB_RS
                 //オーディオ入力レベル
                 cNumAudioInAnalogLevel.Text = (AUDIO_IN_ANALOG_LEVEL_MIN + (byReadBuff[1][10] * AUDIO_IN_ANALOG_LEVEL_STEP)).ToString("F2");
                 //オーディオ出力レベル
-                cNumAudioOutAnalogLevel.Text = (AUDIO_OUT_ANALOG_LEVEL_MIN + (Int16)byReadBuff[1][11]).ToString();
+                cNumAudioOutAnalogLevel.Text = (AUDIO_OUT_ANALOG_LEVEL_MIN + byReadBuff[1][11]).ToString();
                 //サンプリングレートコンバーター
                 if (byReadBuff[0][20] == 0x00)
                 {
@@ -954,8 +954,7 @@ namespace AV_USB_RS
             string[] preDevicePath = new string[32];
             string[] remDevice = new string[NUM_TARGET_CONNECTION_MAX];
             //前回のUSBリスト
-            string preSelectDevice = "";
-            preSelectDevice = listSelect.Text;
+            string preSelectDevice = listSelect.Text;
 
             //Vendor ID/Product IDを使用し判定をして発見したUSBデバイスデータを送る。
             for (int iCnt = 0; iCnt < PRODUCT_IDS.Length; iCnt++)

@@ -329,7 +329,7 @@ namespace AV_USB_RS
             //逆変換
             for (long i = 0; i < byFPGAFile.Length; i++)
             {
-                byFPGAFile[i] ^= (0x20);
+                byFPGAFile[i] ^= 0x20;
             }
 
             //リネーム部
@@ -372,8 +372,7 @@ namespace AV_USB_RS
             }
 
             // FPGA配信部 -> 80%
-            int progress = 80;
-            worker.ReportProgress(progress);
+            worker.ReportProgress(80);
             Thread.Sleep(100);
 
             return true;
@@ -427,7 +426,7 @@ namespace AV_USB_RS
             
             //最大8回Boot モードでの接続確認
             connectCount = 0;
-            m_bootLoad = new BootLoad(this, (ushort)sVenderId, (ushort)sProductId);
+            m_bootLoad = new BootLoad(this, sVenderId, sProductId);
             while (!m_bootLoad.bConnectStatus)
             {
                 Thread.Sleep(1000);
@@ -438,7 +437,7 @@ namespace AV_USB_RS
                     File.Delete(tempFilePath); //error -> 一時ファイル削除
                     return false;
                 }
-                m_bootLoad = new BootLoad(this, (ushort)sVenderId, (ushort)sProductId);
+                m_bootLoad = new BootLoad(this, sVenderId, sProductId);
             }
 
             //USB配置機能付きブートローダ実行
@@ -492,7 +491,7 @@ namespace AV_USB_RS
             }
 
             // ｺｰﾎﾟ情報部 [2]~[72]
-            Array.Copy(byBuf, 2+0, byBufCorp, 0, byBufCorp.Length);
+            Array.Copy(byBuf, 2, byBufCorp, 0, byBufCorp.Length);
 
             string strCorpInfo = Encoding.GetEncoding(932).GetString(byBufCorp);
             if (Properties.Resources.UPDATE_FILE_CORP != strCorpInfo)
@@ -533,8 +532,7 @@ namespace AV_USB_RS
                 lSumTotal &= 0xFFFF;
             }
             
-            byte[] byCsBuf = new byte[8];
-            byCsBuf = BitConverter.GetBytes(lSumTotal);
+            byte[] byCsBuf = BitConverter.GetBytes(lSumTotal);
 
             if (byCsBuf[0] != byBuf[126] || byCsBuf[1] != byBuf[127])
             {
