@@ -9,7 +9,7 @@ namespace AV_USB_RS
     /// <summary>
     /// Connects the bootloader library to the HID device matched by m_uiVendorID and m_uiProductID.
     /// The library drives the whole transfer through the four callbacks installed in
-    /// BoolLoadProgram.
+    /// BootLoadProgram.
     /// </summary>
     public class BootLoad
     {
@@ -66,7 +66,7 @@ namespace AV_USB_RS
             GetHidDevice();
         }
 
-        public Int32 BoolLoadProgram(string strFile)
+        public Int32 BootLoadProgram(string strFile)
         {
             Int32 result = 0;
             Bootload_Utils.CyBtldr_ProgressUpdate progressUpdateDelegate = new Bootload_Utils.CyBtldr_ProgressUpdate(ProgressUpdate);

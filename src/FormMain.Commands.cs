@@ -284,7 +284,7 @@ namespace AV_USB_RS
                     GetSwitchInfo();
 
                     // モードSW設定
-                    SetParamModeSw(bySettingBuffRead, bySwichInfo);
+                    SetParamModeSw(bySettingBuffRead, bySwitchInfo);
 
                     // WidthConvert
                     GetInOutFormatInfo();
@@ -330,7 +330,7 @@ namespace AV_USB_RS
                     GetSwitchInfo();
 
                     // モードSW設定
-                    SetParamModeSw(bySettingBuffRead, bySwichInfo);
+                    SetParamModeSw(bySettingBuffRead, bySwitchInfo);
 
                     // WidthConvert
                     GetInOutFormatInfo();
@@ -370,7 +370,7 @@ namespace AV_USB_RS
                     GetSwitchInfo();
 
                     // モードSW設定
-                    SetParamModeSw(bySettingBuffRead, bySwichInfo);
+                    SetParamModeSw(bySettingBuffRead, bySwitchInfo);
 
                     // WidthConvert
                     GetInOutFormatInfo();
@@ -427,7 +427,7 @@ namespace AV_USB_RS
 
                                             // 16byte目 SDI Output Mode 今は一致しないので無視
                                             if ((region == 0)
-                                            && (i == (int)Param1Detail.sdiOutColor))
+                                            && (i == (int)Param1Detail.SdiOutColor))
                                                 continue;
 
                                             // 17byte目 Output Color Mode 今は一致しないので無視
@@ -735,7 +735,7 @@ namespace AV_USB_RS
 
             if (result[INDEX_DATA_ANS_RESULT] == RESULT_CODE_OK)
             {
-                Array.Copy(result, INDEX_DATA_ANS_SWITCH_INFO, bySwichInfo, 0, bySwichInfo.Length);
+                Array.Copy(result, INDEX_DATA_ANS_SWITCH_INFO, bySwitchInfo, 0, bySwitchInfo.Length);
             }
         }
 

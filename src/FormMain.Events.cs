@@ -159,7 +159,7 @@ namespace AV_USB_RS
         private byte[][] bySettingBuffRead = new byte[2][];
         private byte[][] bySettingBuffWrite = new byte[2][];
         private byte[][] bySettingBuffCsv = new byte[2][];
-        private byte[] bySwichInfo = new byte[SIZE_DATA_SWITCH_INFO];
+        private byte[] bySwitchInfo = new byte[SIZE_DATA_SWITCH_INFO];
         private byte[][] bySettingBuffDisp = new byte[2][];
         private bool[][] bSettingDispEnable = new bool[2][];
         private string importFilePath = "";
@@ -351,7 +351,7 @@ namespace AV_USB_RS
                                 paramImportFlag = true;
                                 SetParam(bySettingBuffCsv);
                                 SetDisp(bSettingDispEnable, bySettingBuffCsv, bySettingBuffWrite, true);
-                                SetParamModeSw(bySettingBuffCsv, bySwichInfo);
+                                SetParamModeSw(bySettingBuffCsv, bySwitchInfo);
                                 // Marks the settings as changed. The parameter timer then reads
                                 // the controls back into the write buffer.
                                 paramStat = ParamStatus.Change;

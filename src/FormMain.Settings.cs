@@ -30,7 +30,7 @@ namespace AV_USB_RS
             {
                 // A fresh 64-byte buffer is allocated before anything else, so the out parameter
                 // is assigned even on the early return after a failed write.
-                byAnsData = new byte[SIZE_READ_WIRTE_DATA];
+                byAnsData = new byte[SIZE_READ_WRITE_DATA];
 
                 //コマンド送信
                 if (!m_hid.Write(byCmd, iLen))
@@ -771,7 +771,7 @@ namespace AV_USB_RS
             this.SuspendLayout();
             try
             {
-                byte thruOut, sdi3gOut, sdiColor, hdmiType, hdmiColor, hdmiChen;
+                byte thruOut, sdi3gOut, sdiColor, hdmiType, hdmiColor, hdmiAudioCh;
                 // On import, the output-settings bytes are taken from byReadBuff. Otherwise each
                 // field takes the pending value from byWriteBuff when it is enabled, and falls
                 // back to the device's read value when it is not.
@@ -782,7 +782,7 @@ namespace AV_USB_RS
                     sdiColor = byReadBuff[0][16];
                     hdmiType = byReadBuff[0][17];
                     hdmiColor = byReadBuff[0][18];
-                    hdmiChen = byReadBuff[0][19];
+                    hdmiAudioCh = byReadBuff[0][19];
                 }
                 else
                 {
@@ -828,11 +828,11 @@ namespace AV_USB_RS
                     }
                     if (bEnable[0][19])
                     {
-                        hdmiChen = byWriteBuff[0][19];
+                        hdmiAudioCh = byWriteBuff[0][19];
                     }
                     else
                     {
-                        hdmiChen = byReadBuff[0][19];
+                        hdmiAudioCh = byReadBuff[0][19];
                     }
                 }
 
@@ -898,11 +898,11 @@ namespace AV_USB_RS
                     radHdmiOutColor444.Checked = true;
                 }
                 //HDMI Output Audio Channels
-                if (hdmiChen == 0x00)
+                if (hdmiAudioCh == 0x00)
                 {
                     radHdmiOutAudioChAuto.Checked = true;
                 }
-                else if (hdmiChen == 0x01)
+                else if (hdmiAudioCh == 0x01)
                 {
                     radHdmiOutAudioCh2.Checked = true;
                 }
@@ -943,7 +943,7 @@ namespace AV_USB_RS
             //検索処理
             //現在のUSBリスト
             int iNowUSBCount = 0, iMatchCount = 0;
-            bool usbNotFount = true;    //デバイスが見つからなかった場合
+            bool usbNotFound = true;    //デバイスが見つからなかった場合
             bool usbChange = false;     //USBが増減もしくは入れ替えされた場合
             bool matchFlg = false;      //現在デバイスリストにあるものだった場合
             // Only 32 devices across all product IDs fit in these arrays. More than that throws on
@@ -961,7 +961,7 @@ namespace AV_USB_RS
             {
                 if (m_hid.FindTheHid(iVID, iPID[iCnt]))
                 {
-                    usbNotFount = false;
+                    usbNotFound = false;
                     if (m_hid.AllDevicePathName.Length != m_iFindDeviceNum[iCnt])
                     {
                         usbChange = true;
@@ -979,7 +979,7 @@ namespace AV_USB_RS
                 {
                     if (m_hid.FindTheHid(iVID, iPID[iCnt]))
                     {
-                        usbNotFount = false;
+                        usbNotFound = false;
                         string[] devicePath = m_hid.AllDevicePathName;
                         for (int cnt = 0; cnt < devicePath.Length; cnt++)
                         {
@@ -1060,7 +1060,7 @@ namespace AV_USB_RS
                 }
             }
 
-            if (usbNotFount)     //new usb not found
+            if (usbNotFound)     //new usb not found
             {
                 //closeを先に呼び出しとめておかないと、closeを呼び出す場所の選択不良でUSB切断手続きが無い状態でClose()が発生しエラー発生
                 CloseUSB();

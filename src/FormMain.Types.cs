@@ -34,7 +34,7 @@ namespace AV_USB_RS
             AudioDeEmbChSel = 0x06,
             ThruOut = 0x08,
             Sdi3gOutType = 0x09,
-            sdiOutColor = 0x10,
+            SdiOutColor = 0x10,
             HdmiOutType = 0x11,
             HdmiOutColor = 0x12,
             HdmiAudioCh = 0x13,

@@ -109,7 +109,7 @@ namespace AV_USB_RS
         private const int SIZE_DATA_FPGA_CHECK_SUM = 1;      // チェックサム情報データ
         /// <summary>
         /// With the 5-byte header, one chunk fills a frame exactly: 5 + 59 = 64 =
-        /// SIZE_READ_WIRTE_DATA. A larger chunk would not fit in one USB transfer.
+        /// SIZE_READ_WRITE_DATA. A larger chunk would not fit in one USB transfer.
         /// </summary>
         private const int SIZE_DATA_FPGA_SEND_MAX_LEN = 59;  // 1回に送れるファイルデータの最大数（byte) ※上限64byte
 
@@ -169,7 +169,7 @@ namespace AV_USB_RS
             SIZE_CMD_HEADER + SIZE_CMD_DATA_UPDATE_FPGA;//メンテナンスコマンド、Update FPGA
 
         /// <summary>
-        /// 5 + 59 = 64. This is the only frame size here that reaches the SIZE_READ_WIRTE_DATA
+        /// 5 + 59 = 64. This is the only frame size here that reaches the SIZE_READ_WRITE_DATA
         /// limit.
         /// </summary>
         private const int SIZE_CMD_SEND_FPGA_DATA =
@@ -241,7 +241,7 @@ namespace AV_USB_RS
         private const int POS_IN_OUT_FORMAT_HDMI_OUT_DVI_MODE = 3; // HDMI出力DVIモード
 
         // USB通信
-        private const int SIZE_READ_WIRTE_DATA = 64; // Arriaは64が最大！ Movieは256が最大
+        private const int SIZE_READ_WRITE_DATA = 64; // Arriaは64が最大！ Movieは256が最大
 
         /// <summary>
         /// This is the most devices handled at once.

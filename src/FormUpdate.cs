@@ -441,7 +441,7 @@ namespace AV_USB_RS
             }
 
             //USB配置機能付きブートローダ実行
-            int iRet = m_bootLoad.BoolLoadProgram(tempFilePath);
+            int iRet = m_bootLoad.BootLoadProgram(tempFilePath);
             File.Delete(tempFilePath); //一時ファイル削除
             if (iRet != 0)
             {

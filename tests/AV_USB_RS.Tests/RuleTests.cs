@@ -148,9 +148,9 @@ namespace AV_USB_RS.Tests
                 string firmware = Path.Combine(Folder, "firmware.txt");
 
                 File.WriteAllText(firmware, Cyacd(SimulatedUnits.SiliconId, 2, breakRowChecksum: true));
-                Assert.NotEqual(0, boot.BoolLoadProgram(firmware));
+                Assert.NotEqual(0, boot.BootLoadProgram(firmware));
                 File.WriteAllText(firmware, Cyacd(0x12345678, 2));
-                Assert.NotEqual(0, boot.BoolLoadProgram(firmware));
+                Assert.NotEqual(0, boot.BootLoadProgram(firmware));
                 Assert.Empty(SimulatedUnits.Find("SN000001").FirmwareRows);
             });
         }
