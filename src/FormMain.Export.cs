@@ -77,37 +77,37 @@ namespace AV_USB_RS
             list.Add(Properties.Resources.CsvFileKeyAudioType);
             // Offsets are taken from page 0 and written in file order, not offset order. Offsets
             // 0x07 and 0x0A to 0x0F are not written to this section.
-            list.Add(byParamBuff[0][0].ToString());
+            list.Add(byParamBuff[0][(int)Param1Detail.AudioType].ToString());
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeyAudioEmbedder);
-            list.Add(byParamBuff[0][0x01].ToString());
+            list.Add(byParamBuff[0][(int)Param1Detail.AudioEmb].ToString());
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeySdiEmbedGroup);
-            list.Add(byParamBuff[0][0x02].ToString());
+            list.Add(byParamBuff[0][(int)Param1Detail.AudioEmbGroup].ToString());
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeyEmbedChannel);
-            list.Add(byParamBuff[0][0x03].ToString());
+            list.Add(byParamBuff[0][(int)Param1Detail.AudioEmbChSel].ToString());
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeyAudioDeEmbedPoint);
-            list.Add(byParamBuff[0][0x04].ToString());
+            list.Add(byParamBuff[0][(int)Param1Detail.AudioDeEmb].ToString());
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeySdiDeEmbedGroup);
-            list.Add(byParamBuff[0][0x05].ToString());
+            list.Add(byParamBuff[0][(int)Param1Detail.AudioDeEmbGroup].ToString());
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeyDeEmbedChannel);
-            list.Add(byParamBuff[0][0x06].ToString());
+            list.Add(byParamBuff[0][(int)Param1Detail.AudioDeEmbChSel].ToString());
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
@@ -125,32 +125,32 @@ namespace AV_USB_RS
 
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeyThruOut);
-            list.Add(byParamBuff[0][0x08].ToString());
+            list.Add(byParamBuff[0][(int)Param1Detail.ThruOut].ToString());
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKey3gSdiOutType);
-            list.Add(byParamBuff[0][0x09].ToString());
+            list.Add(byParamBuff[0][(int)Param1Detail.Sdi3gOutType].ToString());
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeySdiOutColor);
-            list.Add(byParamBuff[0][0x10].ToString());
+            list.Add(byParamBuff[0][(int)Param1Detail.SdiOutColor].ToString());
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeyHdmiOutType);
-            list.Add(byParamBuff[0][0x11].ToString());
+            list.Add(byParamBuff[0][(int)Param1Detail.HdmiOutType].ToString());
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeyHdmiOutColor);
-            list.Add(byParamBuff[0][0x12].ToString());
+            list.Add(byParamBuff[0][(int)Param1Detail.HdmiOutColor].ToString());
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeyHdmiOutAudioCh);
-            list.Add(byParamBuff[0][0x13].ToString());
+            list.Add(byParamBuff[0][(int)Param1Detail.HdmiAudioCh].ToString());
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
@@ -177,7 +177,7 @@ namespace AV_USB_RS
             }
             else
             {
-                list.Add(byParamBuff[1][0x08].ToString());
+                list.Add(byParamBuff[1][(int)Param2Detail.AudioDelay].ToString());
             }
             csvFileUtil.RecordList.Add(list);
 
@@ -186,7 +186,7 @@ namespace AV_USB_RS
             list.Add(Properties.Resources.CsvFileKeyAudioDelayAuto);
             // The auto flag comes only from the device byte, never from m_AudioDelayVal. It is "1"
             // exactly when page 1 offset 0x08 is 0xFF.
-            if (AUDIO_DELAY_AUTO == byParamBuff[1][0x08])
+            if (AUDIO_DELAY_AUTO == byParamBuff[1][(int)Param2Detail.AudioDelay])
             {
                 list.Add("1");
             }
@@ -199,7 +199,7 @@ namespace AV_USB_RS
             // Termination
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeyAudioInAnalogTermination);
-            list.Add(byParamBuff[1][0x09].ToString());
+            list.Add(byParamBuff[1][(int)Param2Detail.AudioInTermination].ToString());
             csvFileUtil.RecordList.Add(list);
 
             // Li
@@ -207,21 +207,21 @@ namespace AV_USB_RS
             list.Add(Properties.Resources.CsvFileKeyAudioInAnalogLevel);
             // Converts the raw level to MIN + raw * STEP, formatted with two decimals. Raw 0 gives
             // the minimum, and raw 2 gives the minimum plus two steps.
-            list.Add((AUDIO_IN_ANALOG_LEVEL_MIN + byParamBuff[1][0x0A] * AUDIO_IN_ANALOG_LEVEL_STEP).ToString("F2"));
+            list.Add((AUDIO_IN_ANALOG_LEVEL_MIN + byParamBuff[1][(int)Param2Detail.AudioInLevel] * AUDIO_IN_ANALOG_LEVEL_STEP).ToString("F2"));
             csvFileUtil.RecordList.Add(list);
 
             // Lo
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeyAudioOutAnalogLevel);
             // The output level uses a step of one, so it is written as MIN + raw with no decimals.
-            list.Add((AUDIO_OUT_ANALOG_LEVEL_MIN + byParamBuff[1][0x0B]).ToString());
+            list.Add((AUDIO_OUT_ANALOG_LEVEL_MIN + byParamBuff[1][(int)Param2Detail.AudioOutLevel]).ToString());
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeyAudioSrc);
             // The audio source comes from page 0, unlike the other values in this section, which
             // come from page 1.
-            list.Add(byParamBuff[0][0x14].ToString());
+            list.Add(byParamBuff[0][(int)Param1Detail.AudioSrc].ToString());
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
@@ -239,7 +239,7 @@ namespace AV_USB_RS
 
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeyLosOutType);
-            list.Add(byParamBuff[0][0X18].ToString());
+            list.Add(byParamBuff[0][(int)Param1Detail.Los].ToString());
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
@@ -249,7 +249,7 @@ namespace AV_USB_RS
 
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeyMuteClearDelay);
-            list.Add(byParamBuff[0][0x1A].ToString());
+            list.Add(byParamBuff[0][(int)Param1Detail.MuteClearDelay].ToString());
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
@@ -267,17 +267,17 @@ namespace AV_USB_RS
 
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeyDcInWarningThreshold);
-            list.Add((DCIN_THRESHOLD_MIN + byParamBuff[0][0x1B] * DCIN_THRESHOLD_STEP).ToString("F1"));
+            list.Add((DCIN_THRESHOLD_MIN + byParamBuff[0][(int)Param1Detail.DcInWarningThreshold] * DCIN_THRESHOLD_STEP).ToString("F1"));
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeyDcInShutdownThreshold);
-            list.Add((DCIN_THRESHOLD_MIN + byParamBuff[0][0x1C] * DCIN_THRESHOLD_STEP).ToString("F1"));
+            list.Add((DCIN_THRESHOLD_MIN + byParamBuff[0][(int)Param1Detail.DcInShutdownThreshold] * DCIN_THRESHOLD_STEP).ToString("F1"));
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeyAutoPowerOffEnable);
-            list.Add(byParamBuff[0][0x1D].ToString());
+            list.Add(byParamBuff[0][(int)Param1Detail.AutoPowerOffEnable].ToString());
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
@@ -295,12 +295,12 @@ namespace AV_USB_RS
 
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeySyncMode);
-            list.Add(byParamBuff[0][0x16].ToString());
+            list.Add(byParamBuff[0][(int)Param1Detail.SyncMode].ToString());
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeySyncFormat);
-            list.Add(byParamBuff[0][0x17].ToString());
+            list.Add(byParamBuff[0][(int)Param1Detail.SyncFormat].ToString());
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
@@ -308,13 +308,13 @@ namespace AV_USB_RS
             // Joins two bytes as a signed 16-bit value, with the byte at the higher offset as the
             // high half. High 0xFF and low 0xFE give 0xFFFE, which the cast turns into -2. Values
             // of 0x8000 and above come out negative.
-            short shValue = (short)((byParamBuff[1][0x01] << 8) + byParamBuff[1][0x00]);
+            short shValue = (short)((byParamBuff[1][(int)Param2Detail.SyncHPhaseH] << 8) + byParamBuff[1][(int)Param2Detail.SyncHPhaseL]);
             list.Add(shValue.ToString());
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeySyncPhaseV);
-            shValue = (short)((byParamBuff[1][0x03] << 8) + byParamBuff[1][0x02]);
+            shValue = (short)((byParamBuff[1][(int)Param2Detail.SyncVPhaseH] << 8) + byParamBuff[1][(int)Param2Detail.SyncVPhaseL]);
             list.Add(shValue.ToString());
             csvFileUtil.RecordList.Add(list);
 
@@ -335,13 +335,13 @@ namespace AV_USB_RS
             list.Add(Properties.Resources.CsvFileKeyAoiOffsetH);
             // Uses the same byte order and sign rule as the sync phase: page 1 offsets 0x05 and
             // 0x04 hold H, and 0x07 and 0x06 hold V.
-            shValue = (short)((byParamBuff[1][0x05] << 8) + byParamBuff[1][0x04]);
+            shValue = (short)((byParamBuff[1][(int)Param2Detail.AoiHOffsetH] << 8) + byParamBuff[1][(int)Param2Detail.AoiHOffsetL]);
             list.Add(shValue.ToString());
             csvFileUtil.RecordList.Add(list);
 
             list = new List<string>();
             list.Add(Properties.Resources.CsvFileKeyAoiOffsetV);
-            shValue = (short)((byParamBuff[1][0x07] << 8) + byParamBuff[1][0x06]);
+            shValue = (short)((byParamBuff[1][(int)Param2Detail.AoiVOffsetH] << 8) + byParamBuff[1][(int)Param2Detail.AoiVOffsetL]);
             list.Add(shValue.ToString());
             csvFileUtil.RecordList.Add(list);
 

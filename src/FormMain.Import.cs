@@ -20,45 +20,45 @@ namespace AV_USB_RS
             this.SuspendLayout();
             bool isRemoteLocalEnable = false;
 
-            bDispEnableBuff[0][0]   = false;
-            bDispEnableBuff[0][1]   = false;
-            bDispEnableBuff[0][2]   = false;
-            bDispEnableBuff[0][3]   = false;
-            bDispEnableBuff[0][4]   = false;
-            bDispEnableBuff[0][5]   = false;
-            bDispEnableBuff[0][6]   = false;
-            bDispEnableBuff[0][8]   = false;
-            bDispEnableBuff[0][9]   = false;
-            bDispEnableBuff[0][16]  = false;
-            bDispEnableBuff[0][17]  = false;
-            bDispEnableBuff[0][18]  = false;
-            bDispEnableBuff[0][19]  = false;
-            bDispEnableBuff[1][8]   = false;
-            bDispEnableBuff[1][9]   = false;
-            bDispEnableBuff[1][10]  = false;
-            bDispEnableBuff[1][11]  = false;
-            bDispEnableBuff[0][20]  = false;
-            bDispEnableBuff[0][24]  = false;
-            bDispEnableBuff[0][25]  = false;
-            bDispEnableBuff[0][26]  = false;
-            bDispEnableBuff[0][27]  = false;
-            bDispEnableBuff[0][28]  = false;
-            bDispEnableBuff[0][29]  = false;
-            bDispEnableBuff[0][22]  = false;
-            bDispEnableBuff[0][23]  = false;
-            bDispEnableBuff[1][1]  = false;
-            bDispEnableBuff[1][0]  = false;
+            bDispEnableBuff[0][(int)Param1Detail.AudioType] = false;
+            bDispEnableBuff[0][(int)Param1Detail.AudioEmb] = false;
+            bDispEnableBuff[0][(int)Param1Detail.AudioEmbGroup] = false;
+            bDispEnableBuff[0][(int)Param1Detail.AudioEmbChSel] = false;
+            bDispEnableBuff[0][(int)Param1Detail.AudioDeEmb] = false;
+            bDispEnableBuff[0][(int)Param1Detail.AudioDeEmbGroup] = false;
+            bDispEnableBuff[0][(int)Param1Detail.AudioDeEmbChSel] = false;
+            bDispEnableBuff[0][(int)Param1Detail.ThruOut] = false;
+            bDispEnableBuff[0][(int)Param1Detail.Sdi3gOutType] = false;
+            bDispEnableBuff[0][(int)Param1Detail.SdiOutColor] = false;
+            bDispEnableBuff[0][(int)Param1Detail.HdmiOutType] = false;
+            bDispEnableBuff[0][(int)Param1Detail.HdmiOutColor] = false;
+            bDispEnableBuff[0][(int)Param1Detail.HdmiAudioCh] = false;
+            bDispEnableBuff[1][(int)Param2Detail.AudioDelay] = false;
+            bDispEnableBuff[1][(int)Param2Detail.AudioInTermination] = false;
+            bDispEnableBuff[1][(int)Param2Detail.AudioInLevel] = false;
+            bDispEnableBuff[1][(int)Param2Detail.AudioOutLevel] = false;
+            bDispEnableBuff[0][(int)Param1Detail.AudioSrc] = false;
+            bDispEnableBuff[0][(int)Param1Detail.Los] = false;
+            bDispEnableBuff[0][(int)Param1Detail.LosThresh] = false;
+            bDispEnableBuff[0][(int)Param1Detail.MuteClearDelay] = false;
+            bDispEnableBuff[0][(int)Param1Detail.DcInWarningThreshold] = false;
+            bDispEnableBuff[0][(int)Param1Detail.DcInShutdownThreshold] = false;
+            bDispEnableBuff[0][(int)Param1Detail.AutoPowerOffEnable] = false;
+            bDispEnableBuff[0][(int)Param1Detail.SyncMode] = false;
+            bDispEnableBuff[0][(int)Param1Detail.SyncFormat] = false;
+            bDispEnableBuff[1][(int)Param2Detail.SyncHPhaseH] = false;
+            bDispEnableBuff[1][(int)Param2Detail.SyncHPhaseL] = false;
 
-            bDispEnableBuff[1][3]  = false;
-            bDispEnableBuff[1][2]  = false;
+            bDispEnableBuff[1][(int)Param2Detail.SyncVPhaseH] = false;
+            bDispEnableBuff[1][(int)Param2Detail.SyncVPhaseL] = false;
 
-            bDispEnableBuff[1][5]  = false;
-            bDispEnableBuff[1][4]  = false;
+            bDispEnableBuff[1][(int)Param2Detail.AoiHOffsetH] = false;
+            bDispEnableBuff[1][(int)Param2Detail.AoiHOffsetL] = false;
 
-            bDispEnableBuff[1][7]  = false;
-            bDispEnableBuff[1][6]  = false;
+            bDispEnableBuff[1][(int)Param2Detail.AoiVOffsetH] = false;
+            bDispEnableBuff[1][(int)Param2Detail.AoiVOffsetL] = false;
 
-            bDispEnableBuff[0][21] = false;
+            bDispEnableBuff[0][(int)Param1Detail.HdcpMode] = false;
 
             if((mode == AV_USB_RS.Properties.Resources.AV_5S_SH) ||
                (mode == AV_USB_RS.Properties.Resources.AV_5S_HS) ||
@@ -78,16 +78,16 @@ namespace AV_USB_RS
                    (mode == AV_USB_RS.Properties.Resources.AV_5S_HS) ||
                    (mode == AV_USB_RS.Properties.Resources.AV_5S_BD))
                 {
-                    bDispEnableBuff[0][0]   = true;
-                    bDispEnableBuff[0][1]   = true;
-                    bDispEnableBuff[0][2]   = true;
-                    bDispEnableBuff[0][3]   = true;
-                    bDispEnableBuff[0][4]   = true;
-                    bDispEnableBuff[0][5]   = true;
-                    bDispEnableBuff[0][6]   = true;
-                    bDispEnableBuff[1][9]   = true;
-                    bDispEnableBuff[1][10]  = true;
-                    bDispEnableBuff[1][11]  = true;
+                    bDispEnableBuff[0][(int)Param1Detail.AudioType] = true;
+                    bDispEnableBuff[0][(int)Param1Detail.AudioEmb] = true;
+                    bDispEnableBuff[0][(int)Param1Detail.AudioEmbGroup] = true;
+                    bDispEnableBuff[0][(int)Param1Detail.AudioEmbChSel] = true;
+                    bDispEnableBuff[0][(int)Param1Detail.AudioDeEmb] = true;
+                    bDispEnableBuff[0][(int)Param1Detail.AudioDeEmbGroup] = true;
+                    bDispEnableBuff[0][(int)Param1Detail.AudioDeEmbChSel] = true;
+                    bDispEnableBuff[1][(int)Param2Detail.AudioInTermination] = true;
+                    bDispEnableBuff[1][(int)Param2Detail.AudioInLevel] = true;
+                    bDispEnableBuff[1][(int)Param2Detail.AudioOutLevel] = true;
                 }
 
                 // With frame sync on, thru-out is forced off, and the sync and LOS panels become
@@ -95,42 +95,42 @@ namespace AV_USB_RS
                 // are enabled on all models.
                 if(bFrameSync)
                 {
-                    bDispEnableBuff[0][8]   = false;
+                    bDispEnableBuff[0][(int)Param1Detail.ThruOut] = false;
                     // A fixed level A or fixed 4:2:2 setting keeps its panel greyed out even when
                     // it would otherwise be enabled.
                     if (bFixedLevelA == false) {
-                        bDispEnableBuff[0][9]   = true;
+                        bDispEnableBuff[0][(int)Param1Detail.Sdi3gOutType] = true;
                     }
                     if (bFixed422 == false) {
-                        bDispEnableBuff[0][16]  = true;
+                        bDispEnableBuff[0][(int)Param1Detail.SdiOutColor] = true;
                     }
-                    bDispEnableBuff[0][17]  = true;
+                    bDispEnableBuff[0][(int)Param1Detail.HdmiOutType] = true;
 
                     // The HDMI colour and audio-channel panels stay disabled whenever the output
                     // is in DVI mode, whether that mode comes from the device flag or from the
                     // radio button.
                     if((bHdmiOutDviMode == false) && (radHdmiOutTypeDVI.Checked == false))
                     {
-                        bDispEnableBuff[0][18]  = true;
-                        bDispEnableBuff[0][19]  = true;
+                        bDispEnableBuff[0][(int)Param1Detail.HdmiOutColor] = true;
+                        bDispEnableBuff[0][(int)Param1Detail.HdmiAudioCh] = true;
                     }
 
-                    bDispEnableBuff[0][24]  = true;
-                    bDispEnableBuff[0][25]  = true;
-                    bDispEnableBuff[0][26]  = true;
-                    bDispEnableBuff[0][22]  = true;
-                    bDispEnableBuff[0][23]  = true;
+                    bDispEnableBuff[0][(int)Param1Detail.Los] = true;
+                    bDispEnableBuff[0][(int)Param1Detail.LosThresh] = true;
+                    bDispEnableBuff[0][(int)Param1Detail.MuteClearDelay] = true;
+                    bDispEnableBuff[0][(int)Param1Detail.SyncMode] = true;
+                    bDispEnableBuff[0][(int)Param1Detail.SyncFormat] = true;
 
                     if((mode == AV_USB_RS.Properties.Resources.AV_5S_SH) ||
                        (mode == AV_USB_RS.Properties.Resources.AV_5S_HS) ||
                        (mode == AV_USB_RS.Properties.Resources.AV_5S_BD))
                     {
-                    bDispEnableBuff[1][1] =true;
-                    bDispEnableBuff[1][3] =true;
+                    bDispEnableBuff[1][(int)Param2Detail.SyncHPhaseH] = true;
+                    bDispEnableBuff[1][(int)Param2Detail.SyncVPhaseH] = true;
                     }
 
-                    bDispEnableBuff[1][5] =true;
-                    bDispEnableBuff[1][7] =true;
+                    bDispEnableBuff[1][(int)Param2Detail.AoiHOffsetH] = true;
+                    bDispEnableBuff[1][(int)Param2Detail.AoiVOffsetH] = true;
                 }
                 else
                 {
@@ -139,66 +139,66 @@ namespace AV_USB_RS
                     // the reverse. For any other input text, only the sync mode panel is enabled.
                     if(txtInputSel.Text == AV_USB_RS.Properties.Resources.SLIDE_SW_SDI)
                     {
-                        bDispEnableBuff[0][8]   = true;
-                        bDispEnableBuff[0][17]  = true;
+                        bDispEnableBuff[0][(int)Param1Detail.ThruOut] = true;
+                        bDispEnableBuff[0][(int)Param1Detail.HdmiOutType] = true;
                         if ((bHdmiOutDviMode == false) && (radHdmiOutTypeDVI.Checked == false))
                         {
-                            bDispEnableBuff[0][18]  = true;
-                            bDispEnableBuff[0][19]  = true;
+                            bDispEnableBuff[0][(int)Param1Detail.HdmiOutColor] = true;
+                            bDispEnableBuff[0][(int)Param1Detail.HdmiAudioCh] = true;
                         }
 
                         /* ThruOut=Thruの場合、DVI選択時も有効化しない */
                         if (radThruOutThru.Checked)
                         {
-                            bDispEnableBuff[0][9] = false;
-                            bDispEnableBuff[0][16] = false;
+                            bDispEnableBuff[0][(int)Param1Detail.Sdi3gOutType] = false;
+                            bDispEnableBuff[0][(int)Param1Detail.SdiOutColor] = false;
                         }
                         else
                         {
                             if (bFixedLevelA == false) {
-                                bDispEnableBuff[0][9] = true;
+                                bDispEnableBuff[0][(int)Param1Detail.Sdi3gOutType] = true;
                             }
 
                             if (bFixed422 == false) {
-                                bDispEnableBuff[0][16] = true;
+                                bDispEnableBuff[0][(int)Param1Detail.SdiOutColor] = true;
                             }
                         }
                     }
                     else if(txtInputSel.Text == AV_USB_RS.Properties.Resources.SLIDE_SW_HDMI)
                     {
-                        bDispEnableBuff[0][8]   = true;
+                        bDispEnableBuff[0][(int)Param1Detail.ThruOut] = true;
 
                         if (bFixedLevelA == false) {
-                            bDispEnableBuff[0][9]   = true;
+                            bDispEnableBuff[0][(int)Param1Detail.Sdi3gOutType] = true;
                         }
 
                         if (bFixed422 == false) {
-                            bDispEnableBuff[0][16]  = true;
+                            bDispEnableBuff[0][(int)Param1Detail.SdiOutColor] = true;
                         }
 
                         /*　ThruOut="Thru"の場合はHDMI OUTの設定はgray out */
                         if (radThruOutThru.Checked)
                         {
-                            bDispEnableBuff[0][17] = false;
-                            bDispEnableBuff[0][18] = false;
-                            bDispEnableBuff[0][19] = false;
+                            bDispEnableBuff[0][(int)Param1Detail.HdmiOutType] = false;
+                            bDispEnableBuff[0][(int)Param1Detail.HdmiOutColor] = false;
+                            bDispEnableBuff[0][(int)Param1Detail.HdmiAudioCh] = false;
                         }
                         else
                         {
-                            bDispEnableBuff[0][17] = true;
+                            bDispEnableBuff[0][(int)Param1Detail.HdmiOutType] = true;
 
                             if ((bHdmiOutDviMode == false) && (radHdmiOutTypeDVI.Checked == false))
                             {
-                                bDispEnableBuff[0][18] = true;
-                                bDispEnableBuff[0][19] = true;
+                                bDispEnableBuff[0][(int)Param1Detail.HdmiOutColor] = true;
+                                bDispEnableBuff[0][(int)Param1Detail.HdmiAudioCh] = true;
                             }
                         }
                     }
                     // Sync mode is enabled without frame sync, but sync format is not.
-                    bDispEnableBuff[0][22]  = true;
+                    bDispEnableBuff[0][(int)Param1Detail.SyncMode] = true;
                 }
 
-                bDispEnableBuff[1][8]   = true;
+                bDispEnableBuff[1][(int)Param2Detail.AudioDelay] = true;
 
                 // The delay number box is disabled while the auto checkbox is ticked. It is set
                 // directly and not recorded in the buffer.
@@ -211,19 +211,19 @@ namespace AV_USB_RS
                     numAudioDelay.Enabled = true;
                 }
 
-                bDispEnableBuff[0][20]  = true;
-                bDispEnableBuff[0][27]  = true;
-                bDispEnableBuff[0][28]  = true;
-                bDispEnableBuff[0][29]  = true;
+                bDispEnableBuff[0][(int)Param1Detail.AudioSrc] = true;
+                bDispEnableBuff[0][(int)Param1Detail.DcInWarningThreshold] = true;
+                bDispEnableBuff[0][(int)Param1Detail.DcInShutdownThreshold] = true;
+                bDispEnableBuff[0][(int)Param1Detail.AutoPowerOffEnable] = true;
             }
 
-            pnlAudioTypeParam.Enabled               = bDispEnableBuff[0][0];
-            pnlAudioEmbedderParam.Enabled           = bDispEnableBuff[0][1];
-            pnlSdiEmbedGroupParam.Enabled           = bDispEnableBuff[0][2];
-            pnlEmbedChannelParam.Enabled            = bDispEnableBuff[0][3];
-            pnlAudioDeEmbedPointParam.Enabled       = bDispEnableBuff[0][4];
-            pnlSdiDeEmbedGroupParam.Enabled         = bDispEnableBuff[0][5];
-            pnlDeEmbedChannelParam.Enabled          = bDispEnableBuff[0][6];
+            pnlAudioTypeParam.Enabled               = bDispEnableBuff[0][(int)Param1Detail.AudioType];
+            pnlAudioEmbedderParam.Enabled           = bDispEnableBuff[0][(int)Param1Detail.AudioEmb];
+            pnlSdiEmbedGroupParam.Enabled           = bDispEnableBuff[0][(int)Param1Detail.AudioEmbGroup];
+            pnlEmbedChannelParam.Enabled            = bDispEnableBuff[0][(int)Param1Detail.AudioEmbChSel];
+            pnlAudioDeEmbedPointParam.Enabled       = bDispEnableBuff[0][(int)Param1Detail.AudioDeEmb];
+            pnlSdiDeEmbedGroupParam.Enabled         = bDispEnableBuff[0][(int)Param1Detail.AudioDeEmbGroup];
+            pnlDeEmbedChannelParam.Enabled          = bDispEnableBuff[0][(int)Param1Detail.AudioDeEmbChSel];
 
             // Input selection depends only on the model (BD variants), so it can stay enabled even
             // in remote/local mode.
@@ -236,32 +236,32 @@ namespace AV_USB_RS
                 pnlInputSelParam.Enabled  = false;
             }
 
-            pnlThruOutParam.Enabled                 = bDispEnableBuff[0][8];
-            pnl3gSdiOutTypeParam.Enabled            = bDispEnableBuff[0][9];
-            pnlSdiOutColorParam.Enabled             = bDispEnableBuff[0][16];
-            pnlHdmiOutTypeParam.Enabled             = bDispEnableBuff[0][17];
-            pnlHdmiOutColorParam.Enabled            = bDispEnableBuff[0][18];
-            pnlHdmiOutAudioChParam.Enabled          = bDispEnableBuff[0][19];
-            pnlAudioDelayParam.Enabled              = bDispEnableBuff[1][8];
-            pnlAudioInAnalogTerminationParam.Enabled= bDispEnableBuff[1][9];
-            pnlAudioInAnalogLevelParam.Enabled      = bDispEnableBuff[1][10];
-            pnlAudioOutAnalogLevelParam.Enabled     = bDispEnableBuff[1][11];
-            pnlAudioSrcParam.Enabled                = bDispEnableBuff[0][20];
-            pnlLosOutTypeParam.Enabled              = bDispEnableBuff[0][24];
-            pnlLosThresholdParam.Enabled            = bDispEnableBuff[0][25];
-            pnlMuteClearDelayParam.Enabled          = bDispEnableBuff[0][26];
-            pnlDcInWarningThresholdParam.Enabled    = bDispEnableBuff[0][27];
-            pnlDcInShutdowmThresholdParam.Enabled   = bDispEnableBuff[0][28];
-            pnlAutoPowerOffEnableParam.Enabled      = bDispEnableBuff[0][29];
-            pnlSyncModeParam.Enabled                = bDispEnableBuff[0][22];
-            pnlSyncFormatParam.Enabled              = bDispEnableBuff[0][23];
-            pnlSyncPhaseH.Enabled                   = bDispEnableBuff[1][1];
-            pnlSyncPhaseV.Enabled                   = bDispEnableBuff[1][3];
+            pnlThruOutParam.Enabled                 = bDispEnableBuff[0][(int)Param1Detail.ThruOut];
+            pnl3gSdiOutTypeParam.Enabled            = bDispEnableBuff[0][(int)Param1Detail.Sdi3gOutType];
+            pnlSdiOutColorParam.Enabled             = bDispEnableBuff[0][(int)Param1Detail.SdiOutColor];
+            pnlHdmiOutTypeParam.Enabled             = bDispEnableBuff[0][(int)Param1Detail.HdmiOutType];
+            pnlHdmiOutColorParam.Enabled            = bDispEnableBuff[0][(int)Param1Detail.HdmiOutColor];
+            pnlHdmiOutAudioChParam.Enabled          = bDispEnableBuff[0][(int)Param1Detail.HdmiAudioCh];
+            pnlAudioDelayParam.Enabled              = bDispEnableBuff[1][(int)Param2Detail.AudioDelay];
+            pnlAudioInAnalogTerminationParam.Enabled= bDispEnableBuff[1][(int)Param2Detail.AudioInTermination];
+            pnlAudioInAnalogLevelParam.Enabled      = bDispEnableBuff[1][(int)Param2Detail.AudioInLevel];
+            pnlAudioOutAnalogLevelParam.Enabled     = bDispEnableBuff[1][(int)Param2Detail.AudioOutLevel];
+            pnlAudioSrcParam.Enabled                = bDispEnableBuff[0][(int)Param1Detail.AudioSrc];
+            pnlLosOutTypeParam.Enabled              = bDispEnableBuff[0][(int)Param1Detail.Los];
+            pnlLosThresholdParam.Enabled            = bDispEnableBuff[0][(int)Param1Detail.LosThresh];
+            pnlMuteClearDelayParam.Enabled          = bDispEnableBuff[0][(int)Param1Detail.MuteClearDelay];
+            pnlDcInWarningThresholdParam.Enabled    = bDispEnableBuff[0][(int)Param1Detail.DcInWarningThreshold];
+            pnlDcInShutdowmThresholdParam.Enabled   = bDispEnableBuff[0][(int)Param1Detail.DcInShutdownThreshold];
+            pnlAutoPowerOffEnableParam.Enabled      = bDispEnableBuff[0][(int)Param1Detail.AutoPowerOffEnable];
+            pnlSyncModeParam.Enabled                = bDispEnableBuff[0][(int)Param1Detail.SyncMode];
+            pnlSyncFormatParam.Enabled              = bDispEnableBuff[0][(int)Param1Detail.SyncFormat];
+            pnlSyncPhaseH.Enabled                   = bDispEnableBuff[1][(int)Param2Detail.SyncHPhaseH];
+            pnlSyncPhaseV.Enabled                   = bDispEnableBuff[1][(int)Param2Detail.SyncVPhaseH];
 
-            pnlAOIOffsetH.Enabled                   = bDispEnableBuff[1][5];
-            pnlAOIOffsetV.Enabled                   = bDispEnableBuff[1][7];
+            pnlAOIOffsetH.Enabled                   = bDispEnableBuff[1][(int)Param2Detail.AoiHOffsetH];
+            pnlAOIOffsetV.Enabled                   = bDispEnableBuff[1][(int)Param2Detail.AoiVOffsetH];
             // Slot [0][21] is never set to true here, so the HDCP panel is always disabled.
-            pnlHdcpModeParam.Enabled                = bDispEnableBuff[0][21];
+            pnlHdcpModeParam.Enabled                = bDispEnableBuff[0][(int)Param1Detail.HdcpMode];
 
             this.ResumeLayout();
         }
@@ -316,7 +316,7 @@ namespace AV_USB_RS
                 log.Write((FormMain.ParamCsvFileKind.AudioType).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
             }
-            byParamBuff[0][0]=(byte)numVal;
+            byParamBuff[0][(int)Param1Detail.AudioType]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioEmbedder][1], out numVal);
             if((numVal<AUDIO_EMBEDDER_MIN)||(AUDIO_EMBEDDER_MAX<numVal))
@@ -324,7 +324,7 @@ namespace AV_USB_RS
                 log.Write((FormMain.ParamCsvFileKind.AudioEmbedder).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
             }
-            byParamBuff[0][1]=(byte)numVal;
+            byParamBuff[0][(int)Param1Detail.AudioEmb]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.SdiEmbedGroup][1], out numVal);
             if((numVal<SDI_EMBED_GROUP_MIN)||(SDI_EMBED_GROUP_MAX<numVal))
@@ -332,7 +332,7 @@ namespace AV_USB_RS
                 log.Write((FormMain.ParamCsvFileKind.SdiEmbedGroup).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
             }
-            byParamBuff[0][2]=(byte)numVal;
+            byParamBuff[0][(int)Param1Detail.AudioEmbGroup]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.EmbedChannel][1], out numVal);
             if((numVal<EMBED_CHANNEL_MIN)||(EMBED_CHANNEL_MAX<numVal))
@@ -340,7 +340,7 @@ namespace AV_USB_RS
                 log.Write((FormMain.ParamCsvFileKind.EmbedChannel).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
             }
-            byParamBuff[0][3]=(byte)numVal;
+            byParamBuff[0][(int)Param1Detail.AudioEmbChSel]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioDeEmbedPoint][1], out numVal);
             if((numVal<AUDIO_DEEMBED_POINT_MIN)||(AUDIO_DEEMBED_POINT_MAX<numVal))
@@ -348,7 +348,7 @@ namespace AV_USB_RS
                 log.Write((FormMain.ParamCsvFileKind.AudioDeEmbedPoint).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
             }
-            byParamBuff[0][4]=(byte)numVal;
+            byParamBuff[0][(int)Param1Detail.AudioDeEmb]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.SdiDeEmbedGroup][1], out numVal);
             if((numVal<SDI_DEEMBED_GROUP_MIN)||(SDI_DEEMBED_GROUP_MAX<numVal))
@@ -356,7 +356,7 @@ namespace AV_USB_RS
                 log.Write((FormMain.ParamCsvFileKind.SdiDeEmbedGroup).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
             }
-            byParamBuff[0][5]=(byte)numVal;
+            byParamBuff[0][(int)Param1Detail.AudioDeEmbGroup]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.DeEmbedChannel][1], out numVal);
             if((numVal<DEEMBED_CHANNEL_MIN)||(DEEMBED_CHANNEL_MAX<numVal))
@@ -364,7 +364,7 @@ namespace AV_USB_RS
                 log.Write((FormMain.ParamCsvFileKind.DeEmbedChannel).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
             }
-            byParamBuff[0][6]=(byte)numVal;
+            byParamBuff[0][(int)Param1Detail.AudioDeEmbChSel]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.ThruOut][1], out numVal);
             if((numVal<THRU_OUT_MIN)||(THRU_OUT_MAX<numVal))
@@ -372,7 +372,7 @@ namespace AV_USB_RS
                 log.Write((FormMain.ParamCsvFileKind.ThruOut).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
             }
-            byParamBuff[0][8]=(byte)numVal;
+            byParamBuff[0][(int)Param1Detail.ThruOut]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.Sdi3gOutType][1], out numVal);
             if((numVal<SDI_3G_OUT_TYPE_MIN)||(SDI_3G_OUT_TYPE_MAX<numVal))
@@ -380,7 +380,7 @@ namespace AV_USB_RS
                 log.Write((FormMain.ParamCsvFileKind.Sdi3gOutType).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
             }
-            byParamBuff[0][9]=(byte)numVal;
+            byParamBuff[0][(int)Param1Detail.Sdi3gOutType]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.SdiOutColor][1], out numVal);
             if((numVal<SDI_OUT_COLOR_MIN)||(SDI_OUT_COLOR_MAX<numVal))
@@ -388,7 +388,7 @@ namespace AV_USB_RS
                 log.Write((FormMain.ParamCsvFileKind.SdiOutColor).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
             }
-            byParamBuff[0][16]=(byte)numVal;
+            byParamBuff[0][(int)Param1Detail.SdiOutColor]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.HdmiOutType][1], out numVal);
             if((numVal<HDMI_OUT_TYPE_MIN)||(HDMI_OUT_TYPE_MAX<numVal))
@@ -396,7 +396,7 @@ namespace AV_USB_RS
                 log.Write((FormMain.ParamCsvFileKind.HdmiOutType).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
             }
-            byParamBuff[0][17]=(byte)numVal;
+            byParamBuff[0][(int)Param1Detail.HdmiOutType]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.HdmiOutColor][1], out numVal);
             if((numVal<HDMI_OUT_COLOR_MIN)||(HDMI_OUT_COLOR_MAX<numVal))
@@ -404,7 +404,7 @@ namespace AV_USB_RS
                 log.Write((FormMain.ParamCsvFileKind.HdmiOutColor).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
             }
-            byParamBuff[0][18]=(byte)numVal;
+            byParamBuff[0][(int)Param1Detail.HdmiOutColor]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.HdmiOutAudioCh][1], out numVal);
             if((numVal<HDMI_AUDIO_CH_MIN)||(HDMI_AUDIO_CH_MAX<numVal))
@@ -412,7 +412,7 @@ namespace AV_USB_RS
                 log.Write((FormMain.ParamCsvFileKind.HdmiOutAudioCh).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
             }
-            byParamBuff[0][19]=(byte)numVal;
+            byParamBuff[0][(int)Param1Detail.HdmiAudioCh]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioDelayAuto][1], out numVal);
             if((numVal<AUDIO_DELAY_AUTO_MIN)||(AUDIO_DELAY_AUTO_MAX<numVal))
@@ -434,7 +434,7 @@ namespace AV_USB_RS
                 m_AudioDelayVal=numVal;
                 // 0xFF marks auto, so it must stay outside 0..AUDIO_DELAY_MAX. Otherwise auto
                 // could not be told apart from a real delay.
-                byParamBuff[1][8]=AUDIO_DELAY_AUTO;
+                byParamBuff[1][(int)Param2Detail.AudioDelay]=AUDIO_DELAY_AUTO;
             } else {
                 int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioDelay][1], out numVal);
                 if((numVal<AUDIO_DELAY_MIN)||(AUDIO_DELAY_MAX<numVal))
@@ -445,7 +445,7 @@ namespace AV_USB_RS
                 m_AudioDelayVal=numVal;
                 // In manual mode the delay itself is the byte. The (byte) cast silently truncates
                 // anything above 255, so AUDIO_DELAY_MAX has to stay below 255 to keep 0xFF free.
-                byParamBuff[1][8]=(byte)numVal;
+                byParamBuff[1][(int)Param2Detail.AudioDelay]=(byte)numVal;
             }
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioInAnalogTermination][1], out numVal);
@@ -454,7 +454,7 @@ namespace AV_USB_RS
                 log.Write((FormMain.ParamCsvFileKind.AudioInAnalogTermination).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
             }
-            byParamBuff[1][9]=(byte)numVal;
+            byParamBuff[1][(int)Param2Detail.AudioInTermination]=(byte)numVal;
 
             double.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioInAnalogLevel][1], out doubleVal);
             if((doubleVal<AUDIO_IN_ANALOG_LEVEL_MIN)||(AUDIO_IN_ANALOG_LEVEL_MAX<doubleVal))
@@ -472,7 +472,7 @@ namespace AV_USB_RS
             }
             // The byte is the step index counted from the minimum. For example, with MIN = -10 and
             // STEP = 0.5, a level of -8.5 is stored as (1.5 / 0.5) = 3.
-            byParamBuff[1][10]=(byte)((doubleVal-AUDIO_IN_ANALOG_LEVEL_MIN)/AUDIO_IN_ANALOG_LEVEL_STEP);
+            byParamBuff[1][(int)Param2Detail.AudioInLevel]=(byte)((doubleVal-AUDIO_IN_ANALOG_LEVEL_MIN)/AUDIO_IN_ANALOG_LEVEL_STEP);
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioOutAnalogLevel][1], out numVal);
             if((numVal<AUDIO_OUT_ANALOG_LEVEL_MIN)||(AUDIO_OUT_ANALOG_LEVEL_MAX<numVal))
@@ -482,7 +482,7 @@ namespace AV_USB_RS
             }
             // The byte is the offset from the minimum. For example, with MIN = -6, a level of 0 is
             // stored as 6.
-            byParamBuff[1][11]=(byte)(numVal-AUDIO_OUT_ANALOG_LEVEL_MIN);
+            byParamBuff[1][(int)Param2Detail.AudioOutLevel]=(byte)(numVal-AUDIO_OUT_ANALOG_LEVEL_MIN);
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioSrc][1], out numVal);
             if((numVal<AUDIO_SRC_MIN)||(AUDIO_SRC_MAX<numVal))
@@ -490,7 +490,7 @@ namespace AV_USB_RS
                 log.Write((FormMain.ParamCsvFileKind.AudioSrc).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
             }
-            byParamBuff[0][20]=(byte)numVal;
+            byParamBuff[0][(int)Param1Detail.AudioSrc]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.LOSOutType][1], out numVal);
             if((numVal<LOS_MIN)||(LOS_MAX<numVal))
@@ -498,7 +498,7 @@ namespace AV_USB_RS
                 log.Write((FormMain.ParamCsvFileKind.LOSOutType).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
             }
-            byParamBuff[0][24]=(byte)numVal;
+            byParamBuff[0][(int)Param1Detail.Los]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.LOSThreshold][1], out numVal);
             if((numVal<LOS_THRESH_MIN)||(LOS_THRESH_MAX<numVal))
@@ -506,7 +506,7 @@ namespace AV_USB_RS
                 log.Write((FormMain.ParamCsvFileKind.LOSThreshold).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
             }
-            byParamBuff[0][25]=(byte)numVal;
+            byParamBuff[0][(int)Param1Detail.LosThresh]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.MuteClearDelay][1], out numVal);
             if((numVal<MUTE_CLEAR_DELAY_MIN)||(MUTE_CLEAR_DELAY_MAX<numVal))
@@ -514,7 +514,7 @@ namespace AV_USB_RS
                 log.Write((FormMain.ParamCsvFileKind.MuteClearDelay).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
             }
-            byParamBuff[0][26]=(byte)numVal;
+            byParamBuff[0][(int)Param1Detail.MuteClearDelay]=(byte)numVal;
 
             double.TryParse(util.RecordList[(int)ParamCsvFileKind.DcInWarningThreshold][1], out doubleVal);
             if((doubleVal<DC_IN_WARNING_THRESHOLD_MIN)||(DC_IN_WARNING_THRESHOLD_MAX<doubleVal))
@@ -525,7 +525,7 @@ namespace AV_USB_RS
             // Volts are stored as tenths above 7.5 V, so 12.0 V gives round(4.5 * 10) = 45.
             // Math.Round absorbs floating-point error such as 44.999. Values between tenths are
             // rounded, not rejected.
-            byParamBuff[0][27]=(byte)Math.Round((doubleVal-DC_IN_WARNING_THRESHOLD_MIN)*DC_IN_WARNING_THRESHOLD_MAG);
+            byParamBuff[0][(int)Param1Detail.DcInWarningThreshold]=(byte)Math.Round((doubleVal-DC_IN_WARNING_THRESHOLD_MIN)*DC_IN_WARNING_THRESHOLD_MAG);
 
             double.TryParse(util.RecordList[(int)ParamCsvFileKind.DcInShutdownThreshold][1], out doubleVal);
             if((doubleVal<DC_IN_SHUTDOWN_THRESHOLD_MIN)||(DC_IN_SHUTDOWN_THRESHOLD_MAX<doubleVal))
@@ -535,7 +535,7 @@ namespace AV_USB_RS
             }
             // Same encoding as the warning threshold, tenths of a volt above 7.5. There is no
             // check here that the shutdown threshold sits below the warning threshold.
-            byParamBuff[0][28]=(byte)Math.Round((doubleVal-DC_IN_SHUTDOWN_THRESHOLD_MIN)*DC_IN_SHUTDOWN_THRESHOLD_MAG);
+            byParamBuff[0][(int)Param1Detail.DcInShutdownThreshold]=(byte)Math.Round((doubleVal-DC_IN_SHUTDOWN_THRESHOLD_MIN)*DC_IN_SHUTDOWN_THRESHOLD_MAG);
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.AutoPowerOffEnable][1], out numVal);
             if((numVal<AUTO_POWER_OFF_ENABLE_MIN)||(AUTO_POWER_OFF_ENABLE_MAX<numVal))
@@ -543,7 +543,7 @@ namespace AV_USB_RS
                 log.Write((FormMain.ParamCsvFileKind.AutoPowerOffEnable).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
             }
-            byParamBuff[0][29]=(byte)numVal;
+            byParamBuff[0][(int)Param1Detail.AutoPowerOffEnable]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.SyncMode][1],out numVal);
             if((numVal<SYNC_MODE_MIN)||(SYNC_MODE_MAX<numVal))
@@ -551,7 +551,7 @@ namespace AV_USB_RS
                 log.Write((FormMain.ParamCsvFileKind.SyncMode).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
             }
-            byParamBuff[0][22]=(byte)numVal;
+            byParamBuff[0][(int)Param1Detail.SyncMode]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.SyncFormat][1],out numVal);
             if((numVal<SYNC_FORMAT_MIN)||(SYNC_FORMAT_MAX<numVal))
@@ -559,7 +559,7 @@ namespace AV_USB_RS
                 log.Write((FormMain.ParamCsvFileKind.SyncFormat).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
                 return false;
             }
-            byParamBuff[0][23]=(byte)numVal;
+            byParamBuff[0][(int)Param1Detail.SyncFormat]=(byte)numVal;
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.SyncPhaseH][1],out numVal);
             if((numVal<SYNC_PHASE_H_MIN)||(SYNC_PHASE_H_MAX<numVal))
@@ -572,8 +572,8 @@ namespace AV_USB_RS
             // stored, so a negative SYNC_PHASE_H_MIN value goes in as 16-bit two's complement; for
             // example -1 is stored as 0xFF, 0xFF.
             byVal = BitConverter.GetBytes(numVal);
-            byParamBuff[1][0]=byVal[0];
-            byParamBuff[1][1]=byVal[1];
+            byParamBuff[1][(int)Param2Detail.SyncHPhaseL]=byVal[0];
+            byParamBuff[1][(int)Param2Detail.SyncHPhaseH]=byVal[1];
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.SyncPhaseV][1],out numVal);
             if((numVal<SYNC_PHASE_V_MIN)||(SYNC_PHASE_V_MAX<numVal))
@@ -584,8 +584,8 @@ namespace AV_USB_RS
             // Same two-byte split as SyncPhaseH: the low byte goes to [1][2] and the high byte to
             // [1][3]. The range check above is the only thing that keeps the value within 16 bits.
             byVal = BitConverter.GetBytes(numVal);
-            byParamBuff[1][2]=byVal[0];
-            byParamBuff[1][3]=byVal[1];
+            byParamBuff[1][(int)Param2Detail.SyncVPhaseL]=byVal[0];
+            byParamBuff[1][(int)Param2Detail.SyncVPhaseH]=byVal[1];
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.AoiOffsetH][1],out numVal);
             if((numVal<AOI_OFFSET_H_MIN)||(AOI_OFFSET_H_MAX<numVal))
@@ -596,8 +596,8 @@ namespace AV_USB_RS
             // Low byte to [1][4] and high byte to [1][5]. In selectDispMask, enable slot [1][5]
             // drives pnlAOIOffsetH, so the high-byte index doubles as the panel flag.
             byVal = BitConverter.GetBytes(numVal);
-            byParamBuff[1][4]=byVal[0];
-            byParamBuff[1][5]=byVal[1];
+            byParamBuff[1][(int)Param2Detail.AoiHOffsetL]=byVal[0];
+            byParamBuff[1][(int)Param2Detail.AoiHOffsetH]=byVal[1];
 
             int.TryParse(util.RecordList[(int)ParamCsvFileKind.AoiOffsetV][1],out numVal);
             if((numVal<AOI_OFFSET_V_MIN)||(AOI_OFFSET_V_MAX<numVal))
@@ -607,11 +607,11 @@ namespace AV_USB_RS
             }
             // Low byte to [1][6] and high byte to [1][7]. Enable slot [1][7] drives pnlAOIOffsetV.
             byVal = BitConverter.GetBytes(numVal);
-            byParamBuff[1][6]=byVal[0];
-            byParamBuff[1][7]=byVal[1];
+            byParamBuff[1][(int)Param2Detail.AoiVOffsetL]=byVal[0];
+            byParamBuff[1][(int)Param2Detail.AoiVOffsetH]=byVal[1];
 
             // HDCP mode is not read from the file and is always reset to 0 on load.
-            byParamBuff[0][21]=0x00;
+            byParamBuff[0][(int)Param1Detail.HdcpMode]=0x00;
 
             return  true;
         }

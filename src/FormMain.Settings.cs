@@ -152,7 +152,7 @@ namespace AV_USB_RS
             try
             {
                 //オーディオ入力のデバイス
-                if (byReadBuff[0][0] == 0x00)
+                if (byReadBuff[0][(int)Param1Detail.AudioType] == 0x00)
                 {
                     radAudioTypeAnalog.Checked = true;
                 }
@@ -161,7 +161,7 @@ namespace AV_USB_RS
                     radAudioTypeAES3.Checked = true;
                 }
                 //オーディオチャンネルマッピング - オーディオエンベデッドオン/オフ
-                if (byReadBuff[0][1] == 0x00)
+                if (byReadBuff[0][(int)Param1Detail.AudioEmb] == 0x00)
                 {
                     radAudioEmbedderOff.Checked = true;
                 }
@@ -170,7 +170,7 @@ namespace AV_USB_RS
                     radAudioEmbedderOn.Checked = true;
                 }
                 //オーディオチャンネルマッピング - SDI出力グループ
-                if (byReadBuff[0][2] == 0x00)
+                if (byReadBuff[0][(int)Param1Detail.AudioEmbGroup] == 0x00)
                 {
                     radSdiEmbedGroup12.Checked = true;
                 }
@@ -179,15 +179,15 @@ namespace AV_USB_RS
                     radSdiEmbedGroup34.Checked = true;
                 }
                 //オーディオチャンネルマッピング - チャンネル
-                if (byReadBuff[0][3] == 0x00)
+                if (byReadBuff[0][(int)Param1Detail.AudioEmbChSel] == 0x00)
                 {
                     radEmbedChannel12.Checked = true;
                 }
-                else if (byReadBuff[0][3] == 0x01)
+                else if (byReadBuff[0][(int)Param1Detail.AudioEmbChSel] == 0x01)
                 {
                     radEmbedChannel34.Checked = true;
                 }
-                else if (byReadBuff[0][3] == 0x02)
+                else if (byReadBuff[0][(int)Param1Detail.AudioEmbChSel] == 0x02)
                 {
                     radEmbedChannel56.Checked = true;
                 }
@@ -196,7 +196,7 @@ namespace AV_USB_RS
                     radEmbedChannel78.Checked = true;
                 }
                 //オーディオチャンネルマッピング - オーディオポイント
-                if (byReadBuff[0][4] == 0x00)
+                if (byReadBuff[0][(int)Param1Detail.AudioDeEmb] == 0x00)
                 {
                     radAudioDeEmbedPointInput.Checked = true;
                 }
@@ -205,7 +205,7 @@ namespace AV_USB_RS
                     radAudioDeEmbedPointOutput.Checked = true;
                 }
                 //オーディオチャンネルマッピング - SDIグループ
-                if (byReadBuff[0][5] == 0x00)
+                if (byReadBuff[0][(int)Param1Detail.AudioDeEmbGroup] == 0x00)
                 {
                     radSdiDeEmbedGroup12.Checked = true;
                 }
@@ -214,15 +214,15 @@ namespace AV_USB_RS
                     radSdiDeEmbedGroup34.Checked = true;
                 }
                 //オーディオチャンネルマッピング - チャンネル
-                if (byReadBuff[0][6] == 0x00)
+                if (byReadBuff[0][(int)Param1Detail.AudioDeEmbChSel] == 0x00)
                 {
                     radDeEmbedChannel12.Checked = true;
                 }
-                else if (byReadBuff[0][6] == 0x01)
+                else if (byReadBuff[0][(int)Param1Detail.AudioDeEmbChSel] == 0x01)
                 {
                     radDeEmbedChannel34.Checked = true;
                 }
-                else if (byReadBuff[0][6] == 0x02)
+                else if (byReadBuff[0][(int)Param1Detail.AudioDeEmbChSel] == 0x02)
                 {
                     radDeEmbedChannel56.Checked = true;
                 }
@@ -231,7 +231,7 @@ namespace AV_USB_RS
                     radDeEmbedChannel78.Checked = true;
                 }
                 //オーディオディレイ - 前回値
-                if (byReadBuff[1][8] == AUDIO_DELAY_AUTO)
+                if (byReadBuff[1][(int)Param2Detail.AudioDelay] == AUDIO_DELAY_AUTO)
                 {
                     chkAudioDelay.Checked = true;
                     numAudioDelay.Enabled = false;
@@ -252,23 +252,23 @@ namespace AV_USB_RS
                     }
                     else
                     {
-                        numAudioDelay.Text = byReadBuff[1][8].ToString();
+                        numAudioDelay.Text = byReadBuff[1][(int)Param2Detail.AudioDelay].ToString();
                     }
                     m_AudioDelayVal = AUDIO_DELAY_AUTO;
                     numAudioDelay.Enabled = true;
                 }
                 //オーディオ入力終端
-                if (byReadBuff [1][9] == 0x00) {
+                if (byReadBuff[1][(int)Param2Detail.AudioInTermination] == 0x00) {
                     radAudioInAnalogTerminationHiZ.Checked = true;
                 } else {
                     radAudioInAnalogTermination600.Checked = true;
                 }
                 //オーディオ入力レベル
-                cNumAudioInAnalogLevel.Text = (AUDIO_IN_ANALOG_LEVEL_MIN + (byReadBuff[1][10] * AUDIO_IN_ANALOG_LEVEL_STEP)).ToString("F2");
+                cNumAudioInAnalogLevel.Text = (AUDIO_IN_ANALOG_LEVEL_MIN + (byReadBuff[1][(int)Param2Detail.AudioInLevel] * AUDIO_IN_ANALOG_LEVEL_STEP)).ToString("F2");
                 //オーディオ出力レベル
-                cNumAudioOutAnalogLevel.Text = (AUDIO_OUT_ANALOG_LEVEL_MIN + byReadBuff[1][11]).ToString();
+                cNumAudioOutAnalogLevel.Text = (AUDIO_OUT_ANALOG_LEVEL_MIN + byReadBuff[1][(int)Param2Detail.AudioOutLevel]).ToString();
                 //サンプリングレートコンバーター
-                if (byReadBuff[0][20] == 0x00)
+                if (byReadBuff[0][(int)Param1Detail.AudioSrc] == 0x00)
                 {
                     radAudioSrcEnable.Checked = true;
                 }
@@ -277,7 +277,7 @@ namespace AV_USB_RS
                     radAudioSrcBypass.Checked = true;
                 }
                 //ビデオロス
-                if (byReadBuff[0][24] == 0x00)
+                if (byReadBuff[0][(int)Param1Detail.Los] == 0x00)
                 {
                     radLosOutTypeBlack.Checked = true;
                 }
@@ -288,13 +288,13 @@ namespace AV_USB_RS
                 //ビデオロス信号歯抜け検出
                 numLosThreshold.Text = byReadBuff[0][(int)Param1Detail.LosThresh].ToString();
                 //ビデオロス音消し遅延期間
-                numMuteClearDelay.Text = byReadBuff[0][26].ToString();
+                numMuteClearDelay.Text = byReadBuff[0][(int)Param1Detail.MuteClearDelay].ToString();
                 //DCレギュレータ　入力 警告閾値
-                numDcInWarningThreshold.Text = (DC_IN_WARNING_THRESHOLD_MIN + (byReadBuff[0][27] * DC_IN_WARNING_THRESHOLD_STEP)).ToString("F1");
+                numDcInWarningThreshold.Text = (DC_IN_WARNING_THRESHOLD_MIN + (byReadBuff[0][(int)Param1Detail.DcInWarningThreshold] * DC_IN_WARNING_THRESHOLD_STEP)).ToString("F1");
                 //DCレギュレータ　入力 シャットダウン閾値
-                numDcInShutdowmThreshold.Text = (DC_IN_SHUTDOWN_THRESHOLD_MIN + (byReadBuff[0][28] * DC_IN_SHUTDOWN_THRESHOLD_STEP)).ToString("F1");
+                numDcInShutdowmThreshold.Text = (DC_IN_SHUTDOWN_THRESHOLD_MIN + (byReadBuff[0][(int)Param1Detail.DcInShutdownThreshold] * DC_IN_SHUTDOWN_THRESHOLD_STEP)).ToString("F1");
                 //DCレギュレータ　入力自動パワーオフ
-                if (byReadBuff[0][29] == 0x00)
+                if (byReadBuff[0][(int)Param1Detail.AutoPowerOffEnable] == 0x00)
                 {
                     radAutoPowerOffEnableOff.Checked = true;
                 }
@@ -303,7 +303,7 @@ namespace AV_USB_RS
                     radAutoPowerOffEnableOn.Checked = true;
                 }
                 //シンクモード
-                if (byReadBuff[0][22] == 0x00)
+                if (byReadBuff[0][(int)Param1Detail.SyncMode] == 0x00)
                 {
                     radSyncModeOff.Checked = true;
                 }
@@ -312,21 +312,21 @@ namespace AV_USB_RS
                     radSyncModeFrameSync.Checked = true;
                 }
                 //対応シンク信号形式
-                cmbSyncFormat.SelectedIndex = byReadBuff[0][23];
+                cmbSyncFormat.SelectedIndex = byReadBuff[0][(int)Param1Detail.SyncFormat];
                 /// シンク信号 位相調整値H
-                Int16 sValue = (Int16)((byReadBuff[1][1] << 8) + byReadBuff[1][0]);
+                Int16 sValue = (Int16)((byReadBuff[1][(int)Param2Detail.SyncHPhaseH] << 8) + byReadBuff[1][(int)Param2Detail.SyncHPhaseL]);
                 cNumSyncPhaseH.Text = sValue.ToString();
                 /// シンク信号 位相調整値V
-                sValue = (Int16)((byReadBuff[1][3] << 8) + byReadBuff[1][2]);
+                sValue = (Int16)((byReadBuff[1][(int)Param2Detail.SyncVPhaseH] << 8) + byReadBuff[1][(int)Param2Detail.SyncVPhaseL]);
                 cNumSyncPhaseV.Text = sValue.ToString();
                 /// アクティブエリアオフセットH
-                sValue = (Int16)((byReadBuff[1][5] << 8) + byReadBuff[1][4]);
+                sValue = (Int16)((byReadBuff[1][(int)Param2Detail.AoiHOffsetH] << 8) + byReadBuff[1][(int)Param2Detail.AoiHOffsetL]);
                 cNumAOIOffsetH.Text = sValue.ToString();
                 /// アクティブエリアオフセットV
-                sValue = (Int16)((byReadBuff[1][7] << 8) + byReadBuff[1][6]);
+                sValue = (Int16)((byReadBuff[1][(int)Param2Detail.AoiVOffsetH] << 8) + byReadBuff[1][(int)Param2Detail.AoiVOffsetL]);
                 cNumAOIOffsetV.Text = sValue.ToString();
                 //HDCP
-                if (byReadBuff[0][21] == 0x00)
+                if (byReadBuff[0][(int)Param1Detail.HdcpMode] == 0x00)
                 {
                     radHdcpModeOff.Checked = true;
                 }
@@ -356,195 +356,195 @@ namespace AV_USB_RS
                 if (radRemoteRemote.Checked)
                 {
                     //オーディオデバイス
-                    if (bDispEnableBuff[0][0])
+                    if (bDispEnableBuff[0][(int)Param1Detail.AudioType])
                     {
                         if (radAudioTypeAnalog.Checked)
                         {
-                            byWriteBuff[0][0] = 0x00;
+                            byWriteBuff[0][(int)Param1Detail.AudioType] = 0x00;
                         }
                         else
                         {
-                            byWriteBuff[0][0] = 0x01;
+                            byWriteBuff[0][(int)Param1Detail.AudioType] = 0x01;
                         }
                     }
                     //オーディオチャンネルマッピング - オーディオエンベデッドオン/オフ
-                    if (bDispEnableBuff[0][1])
+                    if (bDispEnableBuff[0][(int)Param1Detail.AudioEmb])
                     {
                         if (radAudioEmbedderOff.Checked)
                         {
-                            byWriteBuff[0][1] = 0x00;
+                            byWriteBuff[0][(int)Param1Detail.AudioEmb] = 0x00;
                         }
                         else
                         {
-                            byWriteBuff[0][1] = 0x01;
+                            byWriteBuff[0][(int)Param1Detail.AudioEmb] = 0x01;
                         }
                     }
                     //オーディオチャンネルマッピング - SDI出力グループ
-                    if (bDispEnableBuff[0][2])
+                    if (bDispEnableBuff[0][(int)Param1Detail.AudioEmbGroup])
                     {
                         if (radSdiEmbedGroup12.Checked)
                         {
-                            byWriteBuff[0][2] = 0x00;
+                            byWriteBuff[0][(int)Param1Detail.AudioEmbGroup] = 0x00;
                         }
                         else
                         {
-                            byWriteBuff[0][2] = 0x01;
+                            byWriteBuff[0][(int)Param1Detail.AudioEmbGroup] = 0x01;
                         }
                     }
                     //オーディオチャンネルマッピング - チャンネル
-                    if (bDispEnableBuff[0][3])
+                    if (bDispEnableBuff[0][(int)Param1Detail.AudioEmbChSel])
                     {
                         if (radEmbedChannel12.Checked)
                         {
-                            byWriteBuff[0][3] = 0x00;
+                            byWriteBuff[0][(int)Param1Detail.AudioEmbChSel] = 0x00;
                         }
                         else if (radEmbedChannel34.Checked)
                         {
-                            byWriteBuff[0][3] = 0x01;
+                            byWriteBuff[0][(int)Param1Detail.AudioEmbChSel] = 0x01;
                         }
                         else if (radEmbedChannel56.Checked)
                         {
-                            byWriteBuff[0][3] = 0x02;
+                            byWriteBuff[0][(int)Param1Detail.AudioEmbChSel] = 0x02;
                         }
                         else
                         {
-                            byWriteBuff[0][3] = 0x03;
+                            byWriteBuff[0][(int)Param1Detail.AudioEmbChSel] = 0x03;
                         }
                     }
                     //オーディオチャンネルマッピング - オーディオポイント
-                    if (bDispEnableBuff[0][4])
+                    if (bDispEnableBuff[0][(int)Param1Detail.AudioDeEmb])
                     {
                         if (radAudioDeEmbedPointInput.Checked)
                         {
-                            byWriteBuff[0][4] = 0x00;
+                            byWriteBuff[0][(int)Param1Detail.AudioDeEmb] = 0x00;
                         }
                         else
                         {
-                            byWriteBuff[0][4] = 0x01;
+                            byWriteBuff[0][(int)Param1Detail.AudioDeEmb] = 0x01;
                         }
                     }
                     //オーディオチャンネルマッピング - SDIグループ
-                    if (bDispEnableBuff[0][5])
+                    if (bDispEnableBuff[0][(int)Param1Detail.AudioDeEmbGroup])
                     {
                         if (radSdiDeEmbedGroup12.Checked)
                         {
-                            byWriteBuff[0][5] = 0x00;
+                            byWriteBuff[0][(int)Param1Detail.AudioDeEmbGroup] = 0x00;
                         }
                         else
                         {
-                            byWriteBuff[0][5] = 0x01;
+                            byWriteBuff[0][(int)Param1Detail.AudioDeEmbGroup] = 0x01;
                         }
                     }
                     //オーディオチャンネルマッピング - チャンネル
-                    if (bDispEnableBuff[0][6])
+                    if (bDispEnableBuff[0][(int)Param1Detail.AudioDeEmbChSel])
                     {
                         if (radDeEmbedChannel12.Checked)
                         {
-                            byWriteBuff[0][6] = 0x00;
+                            byWriteBuff[0][(int)Param1Detail.AudioDeEmbChSel] = 0x00;
                         }
                         else if (radDeEmbedChannel34.Checked)
                         {
-                            byWriteBuff[0][6] = 0x01;
+                            byWriteBuff[0][(int)Param1Detail.AudioDeEmbChSel] = 0x01;
                         }
                         else if (radDeEmbedChannel56.Checked)
                         {
-                            byWriteBuff[0][6] = 0x02;
+                            byWriteBuff[0][(int)Param1Detail.AudioDeEmbChSel] = 0x02;
                         }
                         else
                         {
-                            byWriteBuff[0][6] = 0x03;
+                            byWriteBuff[0][(int)Param1Detail.AudioDeEmbChSel] = 0x03;
                         }
                     }
                     //SDI出力種別設定
-                    if (!bFrameSync && bDispEnableBuff[0][8])
+                    if (!bFrameSync && bDispEnableBuff[0][(int)Param1Detail.ThruOut])
                     {
                         if (radThruOutThru.Checked)
                         {
-                            byWriteBuff[0][8] = 0x00;
+                            byWriteBuff[0][(int)Param1Detail.ThruOut] = 0x00;
                         }
                         else
                         {
-                            byWriteBuff[0][8] = 0x01;
+                            byWriteBuff[0][(int)Param1Detail.ThruOut] = 0x01;
                         }
                     }
                     //SDI 3G Output Typeの入力切替
-                    if (!bFixedLevelA && bDispEnableBuff[0][9])
+                    if (!bFixedLevelA && bDispEnableBuff[0][(int)Param1Detail.Sdi3gOutType])
                     {
                         if (rad3gSdiOutTypeLevelA.Checked)
                         {
-                            byWriteBuff[0][9] = 0x00;
+                            byWriteBuff[0][(int)Param1Detail.Sdi3gOutType] = 0x00;
                         }
                         else
                         {
-                            byWriteBuff[0][9] = 0x01;
+                            byWriteBuff[0][(int)Param1Detail.Sdi3gOutType] = 0x01;
                         }
                     }
 
                     //Output Color設定 SDI
-                    if (!bFixed422 && bDispEnableBuff[0][16])
+                    if (!bFixed422 && bDispEnableBuff[0][(int)Param1Detail.SdiOutColor])
                     {
                         if (radSdiOutColor422.Checked)
                         {
-                            byWriteBuff[0][16] = 0x00;
+                            byWriteBuff[0][(int)Param1Detail.SdiOutColor] = 0x00;
                         }
                         else if (radSdiOutColorRGB.Checked)
                         {
-                            byWriteBuff[0][16] = 0x01;
+                            byWriteBuff[0][(int)Param1Detail.SdiOutColor] = 0x01;
                         }
                         else
                         {
-                            byWriteBuff[0][16] = 0x02;
+                            byWriteBuff[0][(int)Param1Detail.SdiOutColor] = 0x02;
                         }
                     }
                     //Output Color設定 HDMI
-                    if (bDispEnableBuff[0][17])
+                    if (bDispEnableBuff[0][(int)Param1Detail.HdmiOutType])
                     {
                         if (radHdmiOutTypeAuto.Checked)
                         {
-                            byWriteBuff[0][17] = 0x00;
+                            byWriteBuff[0][(int)Param1Detail.HdmiOutType] = 0x00;
                         }
                         else if (radHdmiOutTypeDVI.Checked)
                         {
-                            byWriteBuff[0][17] = 0x01;
+                            byWriteBuff[0][(int)Param1Detail.HdmiOutType] = 0x01;
                         }
                         else
                         {
-                            byWriteBuff[0][17] = 0x02;
+                            byWriteBuff[0][(int)Param1Detail.HdmiOutType] = 0x02;
                         }
                     }
-                    if (!bHdmiOutDviMode && bDispEnableBuff[0][18])
+                    if (!bHdmiOutDviMode && bDispEnableBuff[0][(int)Param1Detail.HdmiOutColor])
                     {
                         if (radHdmiOutColorAuto.Checked)
                         {
-                            byWriteBuff[0][18] = 0x00;
+                            byWriteBuff[0][(int)Param1Detail.HdmiOutColor] = 0x00;
                         }
                         else if (radHdmiOutColor422.Checked)
                         {
-                            byWriteBuff[0][18] = 0x01;
+                            byWriteBuff[0][(int)Param1Detail.HdmiOutColor] = 0x01;
                         }
                         else if (radHdmiOutColorRGB.Checked)
                         {
-                            byWriteBuff[0][18] = 0x02;
+                            byWriteBuff[0][(int)Param1Detail.HdmiOutColor] = 0x02;
                         }
                         else
                         {
-                            byWriteBuff[0][18] = 0x03;
+                            byWriteBuff[0][(int)Param1Detail.HdmiOutColor] = 0x03;
                         }
                     }
                     //HDMI Output Audio Channels
-                    if (!bHdmiOutDviMode && bDispEnableBuff[0][19])
+                    if (!bHdmiOutDviMode && bDispEnableBuff[0][(int)Param1Detail.HdmiAudioCh])
                     {
                         if (radHdmiOutAudioChAuto.Checked)
                         {
-                            byWriteBuff[0][19] = 0x00;
+                            byWriteBuff[0][(int)Param1Detail.HdmiAudioCh] = 0x00;
                         }
                         else if (radHdmiOutAudioCh2.Checked)
                         {
-                            byWriteBuff[0][19] = 0x01;
+                            byWriteBuff[0][(int)Param1Detail.HdmiAudioCh] = 0x01;
                         }
                         else
                         {
-                            byWriteBuff[0][19] = 0x02;
+                            byWriteBuff[0][(int)Param1Detail.HdmiAudioCh] = 0x02;
                         }
                     }
                     //オーディオディレイ
@@ -562,25 +562,25 @@ namespace AV_USB_RS
                             shortVal = 0;
                         }
                     }
-                    if (bDispEnableBuff[1][8])
+                    if (bDispEnableBuff[1][(int)Param2Detail.AudioDelay])
                     {
-                        byWriteBuff[1][8] = shortVal;
+                        byWriteBuff[1][(int)Param2Detail.AudioDelay] = shortVal;
                     }
                     //オーディオ入力終端
-                    if (bDispEnableBuff[1][9])
+                    if (bDispEnableBuff[1][(int)Param2Detail.AudioInTermination])
                     {
                         if (radAudioInAnalogTerminationHiZ.Checked)
                         {
-                            byWriteBuff[1][9] = 0x00;
+                            byWriteBuff[1][(int)Param2Detail.AudioInTermination] = 0x00;
                         }
                         else
                         {
-                            byWriteBuff[1][9] = 0x01;
+                            byWriteBuff[1][(int)Param2Detail.AudioInTermination] = 0x01;
                         }
                     }
                     //オーディオ入力レベル
                     double dVal;
-                    if (bDispEnableBuff[1][10])
+                    if (bDispEnableBuff[1][(int)Param2Detail.AudioInLevel])
                     {
                         if (!double.TryParse(cNumAudioInAnalogLevel.Text, out dVal))
                         {
@@ -589,11 +589,11 @@ namespace AV_USB_RS
                         // This inverts SetParam's scaling. For example, a value of MIN + 3×STEP
                         // gives 3. The double-to-byte cast truncates toward zero, so a value that
                         // sits just below a step in floating point can land one step low.
-                        byWriteBuff[1][10] = (byte)((dVal - AUDIO_IN_ANALOG_LEVEL_MIN) / AUDIO_IN_ANALOG_LEVEL_STEP);
+                        byWriteBuff[1][(int)Param2Detail.AudioInLevel] = (byte)((dVal - AUDIO_IN_ANALOG_LEVEL_MIN) / AUDIO_IN_ANALOG_LEVEL_STEP);
                     }
                     //オーディオ出力レベル
                     Int16 sVal;
-                    if (bDispEnableBuff[1][11])
+                    if (bDispEnableBuff[1][(int)Param2Detail.AudioOutLevel])
                     {
                         if (!Int16.TryParse(cNumAudioOutAnalogLevel.Text, out sVal))
                         {
@@ -601,52 +601,52 @@ namespace AV_USB_RS
                         }
                         // The subtraction is done in int before the cast to byte. A level below
                         // MIN, or more than 255 above it, wraps instead of clamping.
-                        byWriteBuff[1][11] = (byte)(sVal - AUDIO_OUT_ANALOG_LEVEL_MIN);
+                        byWriteBuff[1][(int)Param2Detail.AudioOutLevel] = (byte)(sVal - AUDIO_OUT_ANALOG_LEVEL_MIN);
                     }
                     //サンプリングレートコンバーター
-                    if (bDispEnableBuff[0][20])
+                    if (bDispEnableBuff[0][(int)Param1Detail.AudioSrc])
                     {
                         if (radAudioSrcEnable.Checked)
                         {
-                            byWriteBuff[0][20] = 0x00;
+                            byWriteBuff[0][(int)Param1Detail.AudioSrc] = 0x00;
                         }
                         else
                         {
-                            byWriteBuff[0][20] = 0x01;
+                            byWriteBuff[0][(int)Param1Detail.AudioSrc] = 0x01;
                         }
                     }
                     //ビデオロス
-                    if (bDispEnableBuff[0][24])
+                    if (bDispEnableBuff[0][(int)Param1Detail.Los])
                     {
                         if (radLosOutTypeBlack.Checked)
                         {
-                            byWriteBuff[0][24] = 0x00;
+                            byWriteBuff[0][(int)Param1Detail.Los] = 0x00;
                         }
                         else
                         {
-                            byWriteBuff[0][24] = 0x01;
+                            byWriteBuff[0][(int)Param1Detail.Los] = 0x01;
                         }
                     }
                     //ビデオロス信号歯抜け検出
-                    if (bDispEnableBuff[0][25])
+                    if (bDispEnableBuff[0][(int)Param1Detail.LosThresh])
                     {
                         if (!byte.TryParse(numLosThreshold.Text, out shortVal))
                         {
                             shortVal = 0;
                         }
-                        byWriteBuff[0][25] = shortVal;
+                        byWriteBuff[0][(int)Param1Detail.LosThresh] = shortVal;
                     }
                     //ビデオロス音消し遅延期間
-                    if (bDispEnableBuff[0][26])
+                    if (bDispEnableBuff[0][(int)Param1Detail.MuteClearDelay])
                     {
                         if (!byte.TryParse(numMuteClearDelay.Text, out shortVal))
                         {
                             shortVal = 0;
                         }
-                        byWriteBuff[0][26] = shortVal;
+                        byWriteBuff[0][(int)Param1Detail.MuteClearDelay] = shortVal;
                     }
                     //DCレギュレータ　入力 警告閾値
-                    if (bDispEnableBuff[0][27])
+                    if (bDispEnableBuff[0][(int)Param1Detail.DcInWarningThreshold])
                     {
                         if (!double.TryParse(numDcInWarningThreshold.Text, out dVal))
                         {
@@ -654,52 +654,52 @@ namespace AV_USB_RS
                         }
                         // This inverts the SetParam formula: 10.5 V gives 105 − 75 = 30. It uses
                         // the same truncating cast, so 10.5×10 slightly under 105 yields 29.
-                        byWriteBuff[0][27] = (byte)((dVal * 10) - 75);
+                        byWriteBuff[0][(int)Param1Detail.DcInWarningThreshold] = (byte)((dVal * 10) - 75);
                     }
                     //DCレギュレータ　入力 シャットダウン閾値
-                    if (bDispEnableBuff[0][28])
+                    if (bDispEnableBuff[0][(int)Param1Detail.DcInShutdownThreshold])
                     {
                         if (!double.TryParse(numDcInShutdowmThreshold.Text, out dVal))
                         {
                             dVal = DC_IN_SHUTDOWN_THRESHOLD_MIN;
                         }
-                        byWriteBuff[0][28] = (byte)((dVal * 10) - 75);
+                        byWriteBuff[0][(int)Param1Detail.DcInShutdownThreshold] = (byte)((dVal * 10) - 75);
                     }
                     //DCレギュレータ　入力自動パワーオフ
-                    if (bDispEnableBuff[0][29])
+                    if (bDispEnableBuff[0][(int)Param1Detail.AutoPowerOffEnable])
                     {
                         if (radAutoPowerOffEnableOff.Checked)
                         {
-                            byWriteBuff[0][29] = 0x00;
+                            byWriteBuff[0][(int)Param1Detail.AutoPowerOffEnable] = 0x00;
                         }
                         else
                         {
-                            byWriteBuff[0][29] = 0x01;
+                            byWriteBuff[0][(int)Param1Detail.AutoPowerOffEnable] = 0x01;
                         }
                     }
                     //シンクモード
-                    if (bDispEnableBuff[0][22])
+                    if (bDispEnableBuff[0][(int)Param1Detail.SyncMode])
                     {
                         if (radSyncModeOff.Checked)
                         {
-                            byWriteBuff[0][22] = 0x00;
+                            byWriteBuff[0][(int)Param1Detail.SyncMode] = 0x00;
                         }
                         else
                         {
-                            byWriteBuff[0][22] = 0x01;
+                            byWriteBuff[0][(int)Param1Detail.SyncMode] = 0x01;
                         }
                     }
                     //対応シンク信号形式
-                    if (bDispEnableBuff[0][23])
+                    if (bDispEnableBuff[0][(int)Param1Detail.SyncFormat])
                     {
                         // A SelectedIndex of -1 (nothing selected) casts to 0xFF.
-                        byWriteBuff[0][23] = (byte)cmbSyncFormat.SelectedIndex;
+                        byWriteBuff[0][(int)Param1Detail.SyncFormat] = (byte)cmbSyncFormat.SelectedIndex;
                     }
                     //シンク信号 位相調整値H
                     byte[] iValue;
                     // The two bytes are written only when the enable flag for the high byte (index
                     // 1) is set. The same pattern applies to indices 3, 5 and 7 below.
-                    if (bDispEnableBuff[1][1])
+                    if (bDispEnableBuff[1][(int)Param2Detail.SyncHPhaseH])
                     {
                         if (!Int16.TryParse(cNumSyncPhaseH.Text, out sVal))
                         {
@@ -708,52 +708,52 @@ namespace AV_USB_RS
                         // BitConverter follows machine byte order. On little-endian Windows this
                         // gives the low byte first, matching how SetParam decodes the pair.
                         iValue = BitConverter.GetBytes(sVal);
-                        byWriteBuff[1][0] = iValue[0];
-                        byWriteBuff[1][1] = iValue[1];
+                        byWriteBuff[1][(int)Param2Detail.SyncHPhaseL] = iValue[0];
+                        byWriteBuff[1][(int)Param2Detail.SyncHPhaseH] = iValue[1];
                     }
                     //シンク信号 位相調整値V
-                    if (bDispEnableBuff[1][3])
+                    if (bDispEnableBuff[1][(int)Param2Detail.SyncVPhaseH])
                     {
                         if (!Int16.TryParse(cNumSyncPhaseV.Text, out sVal))
                         {
                             sVal = 0;
                         }
                         iValue = BitConverter.GetBytes(sVal);
-                        byWriteBuff[1][2] = iValue[0];
-                        byWriteBuff[1][3] = iValue[1];
+                        byWriteBuff[1][(int)Param2Detail.SyncVPhaseL] = iValue[0];
+                        byWriteBuff[1][(int)Param2Detail.SyncVPhaseH] = iValue[1];
                     }
                     //アクティブエリアオフセットH
-                    if (bDispEnableBuff[1][5])
+                    if (bDispEnableBuff[1][(int)Param2Detail.AoiHOffsetH])
                     {
                         if (!Int16.TryParse(cNumAOIOffsetH.Text, out sVal))
                         {
                             sVal = 0;
                         }
                         iValue = BitConverter.GetBytes(sVal);
-                        byWriteBuff[1][4] = iValue[0];
-                        byWriteBuff[1][5] = iValue[1];
+                        byWriteBuff[1][(int)Param2Detail.AoiHOffsetL] = iValue[0];
+                        byWriteBuff[1][(int)Param2Detail.AoiHOffsetH] = iValue[1];
                     }
                     //アクティブエリアオフセットV
-                    if (bDispEnableBuff[1][7])
+                    if (bDispEnableBuff[1][(int)Param2Detail.AoiVOffsetH])
                     {
                         if (!Int16.TryParse(cNumAOIOffsetV.Text, out sVal))
                         {
                             sVal = 0;
                         }
                         iValue = BitConverter.GetBytes(sVal);
-                        byWriteBuff[1][6] = iValue[0];
-                        byWriteBuff[1][7] = iValue[1];
+                        byWriteBuff[1][(int)Param2Detail.AoiVOffsetL] = iValue[0];
+                        byWriteBuff[1][(int)Param2Detail.AoiVOffsetH] = iValue[1];
                     }
                     //HDCP
-                    if (bDispEnableBuff[0][21])
+                    if (bDispEnableBuff[0][(int)Param1Detail.HdcpMode])
                     {
                         if (radHdcpModeOff.Checked)
                         {
-                            byWriteBuff[0][21] = 0x00;
+                            byWriteBuff[0][(int)Param1Detail.HdcpMode] = 0x00;
                         }
                         else
                         {
-                            byWriteBuff[0][21] = 0x01;
+                            byWriteBuff[0][(int)Param1Detail.HdcpMode] = 0x01;
                         }
                     }
                 }
@@ -777,62 +777,62 @@ namespace AV_USB_RS
                 // back to the device's read value when it is not.
                 if (bImport)
                 {
-                    thruOut = byReadBuff[0][8];
-                    sdi3gOut = byReadBuff[0][9];
-                    sdiColor = byReadBuff[0][16];
-                    hdmiType = byReadBuff[0][17];
-                    hdmiColor = byReadBuff[0][18];
-                    hdmiAudioCh = byReadBuff[0][19];
+                    thruOut = byReadBuff[0][(int)Param1Detail.ThruOut];
+                    sdi3gOut = byReadBuff[0][(int)Param1Detail.Sdi3gOutType];
+                    sdiColor = byReadBuff[0][(int)Param1Detail.SdiOutColor];
+                    hdmiType = byReadBuff[0][(int)Param1Detail.HdmiOutType];
+                    hdmiColor = byReadBuff[0][(int)Param1Detail.HdmiOutColor];
+                    hdmiAudioCh = byReadBuff[0][(int)Param1Detail.HdmiAudioCh];
                 }
                 else
                 {
-                    if (bEnable[0][8])
+                    if (bEnable[0][(int)Param1Detail.ThruOut])
                     {
-                        thruOut = byWriteBuff[0][8];
+                        thruOut = byWriteBuff[0][(int)Param1Detail.ThruOut];
                     }
                     else
                     {
-                        thruOut = byReadBuff[0][8];
+                        thruOut = byReadBuff[0][(int)Param1Detail.ThruOut];
                     }
-                    if (bEnable[0][9])
+                    if (bEnable[0][(int)Param1Detail.Sdi3gOutType])
                     {
-                        sdi3gOut = byWriteBuff[0][9];
-                    }
-                    else
-                    {
-                        sdi3gOut = byReadBuff[0][9];
-                    }
-                    if (bEnable[0][16])
-                    {
-                        sdiColor = byWriteBuff[0][16];
+                        sdi3gOut = byWriteBuff[0][(int)Param1Detail.Sdi3gOutType];
                     }
                     else
                     {
-                        sdiColor = byReadBuff[0][16];
+                        sdi3gOut = byReadBuff[0][(int)Param1Detail.Sdi3gOutType];
                     }
-                    if (bEnable[0][17])
+                    if (bEnable[0][(int)Param1Detail.SdiOutColor])
                     {
-                        hdmiType = byWriteBuff[0][17];
-                    }
-                    else
-                    {
-                        hdmiType = byReadBuff[0][17];
-                    }
-                    if (bEnable[0][18])
-                    {
-                        hdmiColor = byWriteBuff[0][18];
+                        sdiColor = byWriteBuff[0][(int)Param1Detail.SdiOutColor];
                     }
                     else
                     {
-                        hdmiColor = byReadBuff[0][18];
+                        sdiColor = byReadBuff[0][(int)Param1Detail.SdiOutColor];
                     }
-                    if (bEnable[0][19])
+                    if (bEnable[0][(int)Param1Detail.HdmiOutType])
                     {
-                        hdmiAudioCh = byWriteBuff[0][19];
+                        hdmiType = byWriteBuff[0][(int)Param1Detail.HdmiOutType];
                     }
                     else
                     {
-                        hdmiAudioCh = byReadBuff[0][19];
+                        hdmiType = byReadBuff[0][(int)Param1Detail.HdmiOutType];
+                    }
+                    if (bEnable[0][(int)Param1Detail.HdmiOutColor])
+                    {
+                        hdmiColor = byWriteBuff[0][(int)Param1Detail.HdmiOutColor];
+                    }
+                    else
+                    {
+                        hdmiColor = byReadBuff[0][(int)Param1Detail.HdmiOutColor];
+                    }
+                    if (bEnable[0][(int)Param1Detail.HdmiAudioCh])
+                    {
+                        hdmiAudioCh = byWriteBuff[0][(int)Param1Detail.HdmiAudioCh];
+                    }
+                    else
+                    {
+                        hdmiAudioCh = byReadBuff[0][(int)Param1Detail.HdmiAudioCh];
                     }
                 }
 
