@@ -284,7 +284,7 @@ namespace AV_USB_RS
             // TryParse leaves 0 when the field does not parse, so an empty or unreadable version
             // fails the != 1 check and rejects the file. The version is compared against exactly
             // 1.0.
-            double.TryParse(util.RecordList[(int)ParamCsvFileKind.FileVersion][1], out doubleVal);
+            double.TryParse(util.RecordList[(int)ParamCsvFileKind.FileVersion][(int)ParamCsvFileData.Value], out doubleVal);
             if(doubleVal!=FILEVER_CSV)
             {
                 log.Write((FormMain.ParamCsvFileKind.FileVersion).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_DIFFERENT);
@@ -292,7 +292,7 @@ namespace AV_USB_RS
             }
             // A field that does not parse reads as 0, which is model index 0. Rejection then
             // relies on the following comparison against strMode.
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.Model][1], out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.Model][(int)ParamCsvFileData.Value], out numVal);
             // Bounds check before OPERATING_MODES is indexed, so an out-of-range model number is
             // logged rather than throwing.
             if ((numVal<0)||(OPERATING_MODES.Length<=numVal))
@@ -310,7 +310,7 @@ namespace AV_USB_RS
             // This applies to every int field below: text that does not parse becomes 0. Because 0
             // is inside every 0-based range, a malformed field loads silently as 0 instead of
             // being rejected.
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioType][1], out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioType][(int)ParamCsvFileData.Value], out numVal);
             if((numVal<AUDIO_TYPE_MIN)||(AUDIO_TYPE_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.AudioType).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -318,7 +318,7 @@ namespace AV_USB_RS
             }
             byParamBuff[0][(int)Param1Detail.AudioType]=(byte)numVal;
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioEmbedder][1], out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioEmbedder][(int)ParamCsvFileData.Value], out numVal);
             if((numVal<AUDIO_EMBEDDER_MIN)||(AUDIO_EMBEDDER_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.AudioEmbedder).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -326,7 +326,7 @@ namespace AV_USB_RS
             }
             byParamBuff[0][(int)Param1Detail.AudioEmb]=(byte)numVal;
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.SdiEmbedGroup][1], out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.SdiEmbedGroup][(int)ParamCsvFileData.Value], out numVal);
             if((numVal<SDI_EMBED_GROUP_MIN)||(SDI_EMBED_GROUP_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.SdiEmbedGroup).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -334,7 +334,7 @@ namespace AV_USB_RS
             }
             byParamBuff[0][(int)Param1Detail.AudioEmbGroup]=(byte)numVal;
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.EmbedChannel][1], out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.EmbedChannel][(int)ParamCsvFileData.Value], out numVal);
             if((numVal<EMBED_CHANNEL_MIN)||(EMBED_CHANNEL_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.EmbedChannel).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -342,7 +342,7 @@ namespace AV_USB_RS
             }
             byParamBuff[0][(int)Param1Detail.AudioEmbChSel]=(byte)numVal;
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioDeEmbedPoint][1], out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioDeEmbedPoint][(int)ParamCsvFileData.Value], out numVal);
             if((numVal<AUDIO_DEEMBED_POINT_MIN)||(AUDIO_DEEMBED_POINT_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.AudioDeEmbedPoint).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -350,7 +350,7 @@ namespace AV_USB_RS
             }
             byParamBuff[0][(int)Param1Detail.AudioDeEmb]=(byte)numVal;
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.SdiDeEmbedGroup][1], out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.SdiDeEmbedGroup][(int)ParamCsvFileData.Value], out numVal);
             if((numVal<SDI_DEEMBED_GROUP_MIN)||(SDI_DEEMBED_GROUP_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.SdiDeEmbedGroup).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -358,7 +358,7 @@ namespace AV_USB_RS
             }
             byParamBuff[0][(int)Param1Detail.AudioDeEmbGroup]=(byte)numVal;
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.DeEmbedChannel][1], out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.DeEmbedChannel][(int)ParamCsvFileData.Value], out numVal);
             if((numVal<DEEMBED_CHANNEL_MIN)||(DEEMBED_CHANNEL_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.DeEmbedChannel).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -366,7 +366,7 @@ namespace AV_USB_RS
             }
             byParamBuff[0][(int)Param1Detail.AudioDeEmbChSel]=(byte)numVal;
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.ThruOut][1], out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.ThruOut][(int)ParamCsvFileData.Value], out numVal);
             if((numVal<THRU_OUT_MIN)||(THRU_OUT_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.ThruOut).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -374,7 +374,7 @@ namespace AV_USB_RS
             }
             byParamBuff[0][(int)Param1Detail.ThruOut]=(byte)numVal;
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.Sdi3gOutType][1], out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.Sdi3gOutType][(int)ParamCsvFileData.Value], out numVal);
             if((numVal<SDI_3G_OUT_TYPE_MIN)||(SDI_3G_OUT_TYPE_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.Sdi3gOutType).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -382,7 +382,7 @@ namespace AV_USB_RS
             }
             byParamBuff[0][(int)Param1Detail.Sdi3gOutType]=(byte)numVal;
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.SdiOutColor][1], out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.SdiOutColor][(int)ParamCsvFileData.Value], out numVal);
             if((numVal<SDI_OUT_COLOR_MIN)||(SDI_OUT_COLOR_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.SdiOutColor).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -390,7 +390,7 @@ namespace AV_USB_RS
             }
             byParamBuff[0][(int)Param1Detail.SdiOutColor]=(byte)numVal;
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.HdmiOutType][1], out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.HdmiOutType][(int)ParamCsvFileData.Value], out numVal);
             if((numVal<HDMI_OUT_TYPE_MIN)||(HDMI_OUT_TYPE_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.HdmiOutType).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -398,7 +398,7 @@ namespace AV_USB_RS
             }
             byParamBuff[0][(int)Param1Detail.HdmiOutType]=(byte)numVal;
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.HdmiOutColor][1], out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.HdmiOutColor][(int)ParamCsvFileData.Value], out numVal);
             if((numVal<HDMI_OUT_COLOR_MIN)||(HDMI_OUT_COLOR_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.HdmiOutColor).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -406,7 +406,7 @@ namespace AV_USB_RS
             }
             byParamBuff[0][(int)Param1Detail.HdmiOutColor]=(byte)numVal;
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.HdmiOutAudioCh][1], out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.HdmiOutAudioCh][(int)ParamCsvFileData.Value], out numVal);
             if((numVal<HDMI_AUDIO_CH_MIN)||(HDMI_AUDIO_CH_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.HdmiOutAudioCh).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -414,7 +414,7 @@ namespace AV_USB_RS
             }
             byParamBuff[0][(int)Param1Detail.HdmiAudioCh]=(byte)numVal;
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioDelayAuto][1], out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioDelayAuto][(int)ParamCsvFileData.Value], out numVal);
             if((numVal<AUDIO_DELAY_AUTO_MIN)||(AUDIO_DELAY_AUTO_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.AudioDelayAuto).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -425,7 +425,7 @@ namespace AV_USB_RS
             // m_AudioDelayVal, so the manual value survives a later switch back.
             if (numVal==0x01)
             {
-                int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioDelay][1], out numVal);
+                int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioDelay][(int)ParamCsvFileData.Value], out numVal);
                 if((numVal<AUDIO_DELAY_MIN)||(AUDIO_DELAY_MAX<numVal))
                 {
                     log.Write((FormMain.ParamCsvFileKind.AudioDelay).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -436,7 +436,7 @@ namespace AV_USB_RS
                 // could not be told apart from a real delay.
                 byParamBuff[1][(int)Param2Detail.AudioDelay]=AUDIO_DELAY_AUTO;
             } else {
-                int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioDelay][1], out numVal);
+                int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioDelay][(int)ParamCsvFileData.Value], out numVal);
                 if((numVal<AUDIO_DELAY_MIN)||(AUDIO_DELAY_MAX<numVal))
                 {
                     log.Write((FormMain.ParamCsvFileKind.AudioDelay).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -448,7 +448,7 @@ namespace AV_USB_RS
                 byParamBuff[1][(int)Param2Detail.AudioDelay]=(byte)numVal;
             }
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioInAnalogTermination][1], out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioInAnalogTermination][(int)ParamCsvFileData.Value], out numVal);
             if((numVal<AUDIO_IN_TERMINATION_MIN)||(AUDIO_IN_TERMINATION_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.AudioInAnalogTermination).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -456,7 +456,7 @@ namespace AV_USB_RS
             }
             byParamBuff[1][(int)Param2Detail.AudioInTermination]=(byte)numVal;
 
-            double.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioInAnalogLevel][1], out doubleVal);
+            double.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioInAnalogLevel][(int)ParamCsvFileData.Value], out doubleVal);
             if((doubleVal<AUDIO_IN_ANALOG_LEVEL_MIN)||(AUDIO_IN_ANALOG_LEVEL_MAX<doubleVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.AudioInAnalogLevel).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -474,7 +474,7 @@ namespace AV_USB_RS
             // STEP = 0.5, a level of -8.5 is stored as (1.5 / 0.5) = 3.
             byParamBuff[1][(int)Param2Detail.AudioInLevel]=(byte)((doubleVal-AUDIO_IN_ANALOG_LEVEL_MIN)/AUDIO_IN_ANALOG_LEVEL_STEP);
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioOutAnalogLevel][1], out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioOutAnalogLevel][(int)ParamCsvFileData.Value], out numVal);
             if((numVal<AUDIO_OUT_ANALOG_LEVEL_MIN)||(AUDIO_OUT_ANALOG_LEVEL_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.AudioOutAnalogLevel).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -484,7 +484,7 @@ namespace AV_USB_RS
             // stored as 6.
             byParamBuff[1][(int)Param2Detail.AudioOutLevel]=(byte)(numVal-AUDIO_OUT_ANALOG_LEVEL_MIN);
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioSrc][1], out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AudioSrc][(int)ParamCsvFileData.Value], out numVal);
             if((numVal<AUDIO_SRC_MIN)||(AUDIO_SRC_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.AudioSrc).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -492,7 +492,7 @@ namespace AV_USB_RS
             }
             byParamBuff[0][(int)Param1Detail.AudioSrc]=(byte)numVal;
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.LOSOutType][1], out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.LOSOutType][(int)ParamCsvFileData.Value], out numVal);
             if((numVal<LOS_MIN)||(LOS_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.LOSOutType).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -500,7 +500,7 @@ namespace AV_USB_RS
             }
             byParamBuff[0][(int)Param1Detail.Los]=(byte)numVal;
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.LOSThreshold][1], out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.LOSThreshold][(int)ParamCsvFileData.Value], out numVal);
             if((numVal<LOS_THRESH_MIN)||(LOS_THRESH_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.LOSThreshold).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -508,7 +508,7 @@ namespace AV_USB_RS
             }
             byParamBuff[0][(int)Param1Detail.LosThresh]=(byte)numVal;
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.MuteClearDelay][1], out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.MuteClearDelay][(int)ParamCsvFileData.Value], out numVal);
             if((numVal<MUTE_CLEAR_DELAY_MIN)||(MUTE_CLEAR_DELAY_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.MuteClearDelay).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -516,7 +516,7 @@ namespace AV_USB_RS
             }
             byParamBuff[0][(int)Param1Detail.MuteClearDelay]=(byte)numVal;
 
-            double.TryParse(util.RecordList[(int)ParamCsvFileKind.DcInWarningThreshold][1], out doubleVal);
+            double.TryParse(util.RecordList[(int)ParamCsvFileKind.DcInWarningThreshold][(int)ParamCsvFileData.Value], out doubleVal);
             if((doubleVal<DC_IN_WARNING_THRESHOLD_MIN)||(DC_IN_WARNING_THRESHOLD_MAX<doubleVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.DcInWarningThreshold).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -527,7 +527,7 @@ namespace AV_USB_RS
             // rounded, not rejected.
             byParamBuff[0][(int)Param1Detail.DcInWarningThreshold]=(byte)Math.Round((doubleVal-DC_IN_WARNING_THRESHOLD_MIN)*DC_IN_WARNING_THRESHOLD_MAG);
 
-            double.TryParse(util.RecordList[(int)ParamCsvFileKind.DcInShutdownThreshold][1], out doubleVal);
+            double.TryParse(util.RecordList[(int)ParamCsvFileKind.DcInShutdownThreshold][(int)ParamCsvFileData.Value], out doubleVal);
             if((doubleVal<DC_IN_SHUTDOWN_THRESHOLD_MIN)||(DC_IN_SHUTDOWN_THRESHOLD_MAX<doubleVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.DcInShutdownThreshold).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -537,7 +537,7 @@ namespace AV_USB_RS
             // check here that the shutdown threshold sits below the warning threshold.
             byParamBuff[0][(int)Param1Detail.DcInShutdownThreshold]=(byte)Math.Round((doubleVal-DC_IN_SHUTDOWN_THRESHOLD_MIN)*DC_IN_SHUTDOWN_THRESHOLD_MAG);
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AutoPowerOffEnable][1], out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AutoPowerOffEnable][(int)ParamCsvFileData.Value], out numVal);
             if((numVal<AUTO_POWER_OFF_ENABLE_MIN)||(AUTO_POWER_OFF_ENABLE_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.AutoPowerOffEnable).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -545,7 +545,7 @@ namespace AV_USB_RS
             }
             byParamBuff[0][(int)Param1Detail.AutoPowerOffEnable]=(byte)numVal;
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.SyncMode][1],out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.SyncMode][(int)ParamCsvFileData.Value],out numVal);
             if((numVal<SYNC_MODE_MIN)||(SYNC_MODE_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.SyncMode).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -553,7 +553,7 @@ namespace AV_USB_RS
             }
             byParamBuff[0][(int)Param1Detail.SyncMode]=(byte)numVal;
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.SyncFormat][1],out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.SyncFormat][(int)ParamCsvFileData.Value],out numVal);
             if((numVal<SYNC_FORMAT_MIN)||(SYNC_FORMAT_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.SyncFormat).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -561,7 +561,7 @@ namespace AV_USB_RS
             }
             byParamBuff[0][(int)Param1Detail.SyncFormat]=(byte)numVal;
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.SyncPhaseH][1],out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.SyncPhaseH][(int)ParamCsvFileData.Value],out numVal);
             if((numVal<SYNC_PHASE_H_MIN)||(SYNC_PHASE_H_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.SyncPhaseH).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -575,7 +575,7 @@ namespace AV_USB_RS
             byParamBuff[1][(int)Param2Detail.SyncHPhaseL]=byVal[0];
             byParamBuff[1][(int)Param2Detail.SyncHPhaseH]=byVal[1];
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.SyncPhaseV][1],out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.SyncPhaseV][(int)ParamCsvFileData.Value],out numVal);
             if((numVal<SYNC_PHASE_V_MIN)||(SYNC_PHASE_V_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.SyncPhaseV).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -587,7 +587,7 @@ namespace AV_USB_RS
             byParamBuff[1][(int)Param2Detail.SyncVPhaseL]=byVal[0];
             byParamBuff[1][(int)Param2Detail.SyncVPhaseH]=byVal[1];
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AoiOffsetH][1],out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AoiOffsetH][(int)ParamCsvFileData.Value],out numVal);
             if((numVal<AOI_OFFSET_H_MIN)||(AOI_OFFSET_H_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.AoiOffsetH).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
@@ -599,7 +599,7 @@ namespace AV_USB_RS
             byParamBuff[1][(int)Param2Detail.AoiHOffsetL]=byVal[0];
             byParamBuff[1][(int)Param2Detail.AoiHOffsetH]=byVal[1];
 
-            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AoiOffsetV][1],out numVal);
+            int.TryParse(util.RecordList[(int)ParamCsvFileKind.AoiOffsetV][(int)ParamCsvFileData.Value],out numVal);
             if((numVal<AOI_OFFSET_V_MIN)||(AOI_OFFSET_V_MAX<numVal))
             {
                 log.Write((FormMain.ParamCsvFileKind.AoiOffsetV).ToString() + AV_USB_RS.Properties.Resources.LOG_MSG_CSV_PARAM_OUT_RANGE);
