@@ -409,7 +409,6 @@ namespace AV_USB_RS
 
         private System.ComponentModel.IContainer components;
         private Panel pnlMain;
-        private ToolTip toolTip1;
         private Panel pnlSelectDisp;
         private Label lblSelectFunction;
         private Label lblSelectMode;
@@ -622,7 +621,6 @@ namespace AV_USB_RS
         private Label lblInputSel;
         private System.Windows.Forms.Timer timerUSBCheck;
         private System.Windows.Forms.Timer timerParamCheck;
-        private CustomNumericUpDown custumNumeric1;
         private CustomNumericUpDown cNumAudioInAnalogLevel;
         private CustomNumericUpDown cNumAudioOutAnalogLevel;
         private CustomNumericUpDown cNumSyncPhaseH;
